@@ -307,13 +307,13 @@ namespace DorbeVan
             {
                switch(intModel)
                {
-               case clsDeviceInfo.MC850_MODELS.NO_DEVICE_CONNECTED:
-               case clsDeviceInfo.MC850_MODELS.MC850:
+               case clsDeviceInfo.MC850_MODELS.INVALID_MODEL:
+               case clsDeviceInfo.MC850_MODELS.LZ_D:
                   lblVoltageSelectSw.Visible = false;
                   displayDoubleVoltageSelectSwitch.Visible = false;
                   break;
-               case clsDeviceInfo.MC850_MODELS.MC650:
-               case clsDeviceInfo.MC850_MODELS.MC12502:
+               case clsDeviceInfo.MC850_MODELS.CV_D:
+               case clsDeviceInfo.MC850_MODELS.MXZ_D:
                   lblVoltageSelectSw.Visible = true;
                   displayDoubleVoltageSelectSwitch.Visible = true;
                   break;
@@ -338,7 +338,7 @@ namespace DorbeVan
             else
             {
                 // Red marks the no-device state. Any real model is shown black on aqua.
-                if (intModel == clsDeviceInfo.MC850_MODELS.NO_DEVICE_CONNECTED)
+                if (intModel == clsDeviceInfo.MC850_MODELS.INVALID_MODEL)
                 {
                     displayStringDeviceModel.BackColor = System.Drawing.Color.Red;
                     displayStringDeviceModel.ForeColor = System.Drawing.Color.Black;

@@ -393,16 +393,16 @@ namespace DorbeVan
                     // These event types carry no extra detail, so their description is empty.
                     switch (csEventRecord.bytEventType)
                     {
-                        case (byte)EVENT_TYPES.SYSTEM_POWER_CYCLED: break;
-                        case (byte)EVENT_TYPES.SYSTEM_ERROR_REBOOT: break;
-                        case (byte)EVENT_TYPES.SKUSD_MODEL_CHANGE: break;
-                        case (byte)EVENT_TYPES.PEAK_METERING_RESET: break;
-                        case (byte)EVENT_TYPES.RMS_METERING_RESET: break;
-                        case (byte)EVENT_TYPES.WATTAGE_AND_MIXER_MODIFIED: break;
+                        case (byte)EVENT_TYPES.SYSTEM_POWER_UP: break;
+                        case (byte)EVENT_TYPES.SYSTEM_SET_TO_BOOTLOADER_MODE: break;
+                        case (byte)EVENT_TYPES.SYSTEM_CLOCK_SET: break;
+                        case (byte)EVENT_TYPES.LOAD_TEST_BASELINE_VALUES_SET: break;
+                        case (byte)EVENT_TYPES.LOAD_TEST_REFERENCE_VALUES_SET: break;
+                        case (byte)EVENT_TYPES.LOAD_TEST_PERFORMED: break;
                         // Data byte 1 is the major version and byte 0 is the minor version. For
                         // example, bytes {5, 2} give "02.05".
                         case (byte)EVENT_TYPES.FIRMWARE_UPDATE: strDescription = string.Format("Firmware updated to: {0:D2}.{1:D2}", csEventRecord.bytEventData[1], csEventRecord.bytEventData[0]); break;
-                        case (byte)EVENT_TYPES.CHANNEL_OVERTEMP_WARN:
+                        case (byte)EVENT_TYPES.AMP_OVERTEMP_WARNING:
                             strDescription = "Channels ";
                             // Data byte 0 picks a channel pair: 0 means 1 & 2, through 3 meaning 7
                             // & 8. Data byte 1 equal to 1 means occurred, and any other value
@@ -417,7 +417,7 @@ namespace DorbeVan
                             }
                             strDescription += "Overtemp warning ";
                             strDescription += (1 == csEventRecord.bytEventData[1]) ? "occurred" : " cleared"; break;
-                        case (byte)EVENT_TYPES.CHANNEL_OVERTEMP_SHUTDOWN:
+                        case (byte)EVENT_TYPES.AMP_OVERTEMP_SHUTDOWN:
                             strDescription = "Channels ";
                             switch(csEventRecord.bytEventData[0])
                             {
@@ -429,7 +429,7 @@ namespace DorbeVan
                             }
                             strDescription += "Overtemp shutdown ";
                             strDescription+= ((1 == csEventRecord.bytEventData[1]) ? "occurred" : " cleared"); break;
-                        case (byte)EVENT_TYPES.CHANNEL_OVERLOAD_SHUTDOWN:
+                        case (byte)EVENT_TYPES.AMP_OVERLOAD_SHUTDOWN:
                             strDescription = "Channels ";
                             switch(csEventRecord.bytEventData[0])
                             {
@@ -442,8 +442,8 @@ namespace DorbeVan
                             strDescription += "Overload shutdown ";
                             strDescription += ((1 == csEventRecord.bytEventData[1]) ? "occurred" : " cleared"); break;
                         // Data byte 0 equal to 1 means standby. Any other value means on.
-                        case (byte)EVENT_TYPES.SYSTEM_POWER_OPERATING_STATE: strDescription = string.Format("System set to: {0}", ((1 == csEventRecord.bytEventData[0]) ? "STANDBY" : "ON")); break;
-                        case (byte)EVENT_TYPES.CHANNEL_ENABLE_DISABLE:
+                        case (byte)EVENT_TYPES.STANDBY_STATUS_CHANGE: strDescription = string.Format("System set to: {0}", ((1 == csEventRecord.bytEventData[0]) ? "STANDBY" : "ON")); break;
+                        case (byte)EVENT_TYPES.CHANNEL_PAIR_ENABLE_CHANGE:
                             strDescription = "Channels ";
                             switch (csEventRecord.bytEventData[0])
                             {
@@ -457,7 +457,7 @@ namespace DorbeVan
                             // enabled. This is the opposite test to the overtemp events above,
                             // which check for 1.
                             strDescription += ((0 == csEventRecord.bytEventData[1]) ? "disabled" : "enabled"); break;
-                        case (byte)EVENT_TYPES.AMP_MCU_OVER_TEMPERATURE_WARNING:
+                        case (byte)EVENT_TYPES.SYSTEM_OVERTEMP_WARNING:
                             // Data byte 0 equal to 0 means the amplifier, and any other value
                             // means the MCU. Data byte 1 equal to 0 means cleared.
                             strDescription = (0 == csEventRecord.bytEventData[0]) ? "Amp overtemp " : "MCU overtemp ";
@@ -468,7 +468,7 @@ namespace DorbeVan
                             // one decimal place; for example, 72.46 shows as "72.5".
                             Single temp = BitConverter.ToSingle(csEventRecord.bytEventData, 2);
                             strDescription += temp.ToString("F1"); break;
-                        case (byte)EVENT_TYPES.AMP_MCU_OVER_TEMPERATURE_SHUTDOWN: 
+                        case (byte)EVENT_TYPES.SYSTEM_OVERTEMP_SHUTDOWN: 
                             strDescription = (0 == csEventRecord.bytEventData[0]) ? "Amp overtemp " : "MCU overtemp ";
                             strDescription += "shutdown ";
                             strDescription += (0 == csEventRecord.bytEventData[1]) ? "cleared: " : "occurred: ";
@@ -878,10 +878,10 @@ namespace DorbeVan
         {
             if (!this.blnIgnoreChanges)
             {
-                // The timer is started before the mode command is sent. The switch on means peak
-                // metering, and off means RMS.
+                // The timer is started before the mode command is sent. The switch on means input
+                // metering, and off means output.
                 this.startMeteringModeChangeTimer();
-                this.csThisConnection.csEthernetPort.sendMeteringMode(this.switchLeverMeterMode.Value.AsBoolean ? clsHostCommunications.METERING_MODE.MODE_PEAK : clsHostCommunications.METERING_MODE.MODE_RMS);
+                this.csThisConnection.csEthernetPort.sendMeteringMode(this.switchLeverMeterMode.Value.AsBoolean ? clsHostCommunications.METERING_MODE.INPUT_METER : clsHostCommunications.METERING_MODE.OUTPUT_METER);
             }
         }
 

@@ -324,7 +324,7 @@ namespace DorbeVan
         /// <summary>
         /// Handles one event record reply. A leading Int16 of -1 marks the end of the log.
         /// Otherwise the record is 2 bytes of status, then six time bytes in the order second,
-        /// minute, hour, day, month, year, then a type byte and EVENT_DATA_LENGTH data bytes. Each
+        /// minute, hour, day, month, year, then a type byte and MAX_EVENT_DATA data bytes. Each
         /// record received requests the next one, so the download runs as a request-per-reply chain
         /// until -1 arrives.
         /// </summary>
@@ -350,14 +350,14 @@ namespace DorbeVan
                 FormDeviceStatus.LOG_EVENT evtEvent = new FormDeviceStatus.LOG_EVENT();
 
                 // unpack time stamp, event type and event data bytes
-                evtEvent.stEventTime.intSecond = (int)bytMsgData[intStartingIndex++];
-                evtEvent.stEventTime.intMinute = (int)bytMsgData[intStartingIndex++];
-                evtEvent.stEventTime.intHour = (int)bytMsgData[intStartingIndex++];
-                evtEvent.stEventTime.intDay = (int)bytMsgData[intStartingIndex++];
-                evtEvent.stEventTime.intMonth = (int)bytMsgData[intStartingIndex++];
-                evtEvent.stEventTime.intYear = (int)bytMsgData[intStartingIndex++];
+                evtEvent.stEventTime.intSecond = bytMsgData[intStartingIndex++];
+                evtEvent.stEventTime.intMinute = bytMsgData[intStartingIndex++];
+                evtEvent.stEventTime.intHour = bytMsgData[intStartingIndex++];
+                evtEvent.stEventTime.intDay = bytMsgData[intStartingIndex++];
+                evtEvent.stEventTime.intMonth = bytMsgData[intStartingIndex++];
+                evtEvent.stEventTime.intYear = bytMsgData[intStartingIndex++];
                 evtEvent.bytEventType = (byte)bytMsgData[intStartingIndex++];
-                for (n = 0; n < FormDeviceStatus.EVENT_DATA_LENGTH; n++)
+                for (n = 0; n < FormDeviceStatus.MAX_EVENT_DATA; n++)
                     evtEvent.bytEventData[n] = (byte)bytMsgData[intStartingIndex++];
                 csThisConnection.frmDeviceStatus.displayEventRecord(evtEvent);
                 // The progress text is 1-based and is shown before the counter increments. On the
@@ -383,7 +383,7 @@ namespace DorbeVan
 
             try
             {
-                for (int i = 0; i < (int)clsDeviceStatus.AMP_STATE.NO_OF_AMPS; i++)
+                for (int i = 0; i < clsDeviceInfo.MAX_AMPS; i++)
                 {
                     csThisConnection.csDeviceStatus.intAmpState[i] = (clsDeviceStatus.AMP_STATE)bytMsg[intIndex++];
                 }
@@ -423,7 +423,7 @@ namespace DorbeVan
 
                 csThisConnection.csDeviceStatus.blnExtMute = ((int)bytMsg[intIndex++] == 1 ? true : false);
 
-                for (int i = 0; i < (int)clsDeviceStatus.CHANNEL_MUTE.NO_OF_CHANNELS; i++)
+                for (int i = 0; i < clsDeviceInfo.MAX_CHANNELS; i++)
                 {
                     csThisConnection.csDeviceStatus.blnChannelMuted[i] = ((int)bytMsg[intIndex++] == 1 ? true : false);
                 }
@@ -431,7 +431,7 @@ namespace DorbeVan
                 // While a local trim edit is in progress, the device's value is skipped so the
                 // user's edit is not overwritten. The index still advances 4 bytes, so the fields
                 // after it stay aligned.
-                for (int i = 0; i < (int)clsDeviceStatus.CHANNEL_TRIM.NO_OF_CHANNELS; i++)
+                for (int i = 0; i < clsDeviceInfo.MAX_CHANNELS; i++)
                 {
                     if (false == csThisConnection.frmDeviceStatus.localTrimChangeInProgress())
                     {
@@ -440,7 +440,7 @@ namespace DorbeVan
                     intIndex += 4;
                 }
 
-                for (int i = 0; i < (int)clsDeviceStatus.CHANNEL_TRIM.NO_OF_CHANNELS; i++)
+                for (int i = 0; i < clsDeviceInfo.MAX_CHANNELS; i++)
                 {
                     csThisConnection.csDeviceStatus.sngRemoteChannelTrim[i] = BitConverter.ToSingle(bytMsg, intIndex);
                     intIndex += 4;
@@ -448,7 +448,7 @@ namespace DorbeVan
 
                 // Total trims are held back under the same condition as local trims, and the
                 // 4-byte step is still always taken.
-                for (int i = 0; i < (int)clsDeviceStatus.CHANNEL_TRIM.NO_OF_CHANNELS; i++)
+                for (int i = 0; i < clsDeviceInfo.MAX_CHANNELS; i++)
                 {
                     if (false == csThisConnection.frmDeviceStatus.localTrimChangeInProgress())
                     {

@@ -1,0 +1,102 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace DorbeVan.Tests
+{
+    /// <summary>
+    /// One Windows Forms UI thread for all tests, with the program's system window set as
+    /// Program.frmSystemStatus, as Program.Main sets it.
+    /// </summary>
+    public static class Ui
+    {
+        private static Form frmMarshal;
+        public static FormSystemStatus frmSystemStatus;
+
+        static Ui()
+        {
+            ManualResetEvent evtReady = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                frmMarshal = new Form();
+                IntPtr handle = frmMarshal.Handle;
+                frmSystemStatus = new FormSystemStatus();
+                typeof(FormSystemStatus).Assembly.GetType("DorbeVan.Program").GetField("frmSystemStatus").SetValue(null, frmSystemStatus);
+                evtReady.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            evtReady.WaitOne();
+        }
+
+        public static T Run<T>(Func<T> func)
+        {
+            return (T)frmMarshal.Invoke(func);
+        }
+
+        public static void Run(Action action)
+        {
+            frmMarshal.Invoke(action);
+        }
+
+        /// <summary>Polls the condition on the UI thread until it holds.</summary>
+        public static void WaitFor(Func<bool> condition, string strWhat, int intTimeoutMs = 15000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!Run(condition))
+            {
+                if (sw.ElapsedMilliseconds > intTimeoutMs)
+                {
+                    throw new TimeoutException("Timed out waiting for " + strWhat);
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>A field of the object, private or public, read on the UI thread.</summary>
+        public static T Get<T>(object obj, string strName)
+        {
+            FieldInfo field = obj.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return Run(() => (T)field.GetValue(obj));
+        }
+
+        /// <summary>Calls a method, private or public, on the UI thread.</summary>
+        public static object Call(object obj, string strName, params object[] args)
+        {
+            MethodInfo method = obj.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return Run(() => method.Invoke(obj, args));
+        }
+
+        /// <summary>
+        /// Waits for a message box with this caption among the open forms, closes it with the given
+        /// result and returns its text.
+        /// </summary>
+        public static string CloseMessageBox(string strCaption, DialogResult result = DialogResult.OK, int intTimeoutMs = 15000)
+        {
+            Form frmBox = null;
+            WaitFor(() => (frmBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == strCaption && f.Visible)) != null,
+                    "message box \"" + strCaption + "\"", intTimeoutMs);
+            return Run(() =>
+            {
+                string strText = frmBox.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(frmBox))
+                    .FirstOrDefault(s => !string.IsNullOrEmpty(s) && s != strCaption);
+                frmBox.DialogResult = result;
+                frmBox.Close();
+                return strText;
+            });
+        }
+
+        /// <summary>True while a form with this caption is open and visible.</summary>
+        public static bool IsOpen(string strCaption)
+        {
+            return Run(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == strCaption && f.Visible));
+        }
+    }
+}
