@@ -811,6 +811,7 @@ namespace DorbeVan
                     // Same 4-byte float layout as the signal threshold.
                     editDoubleOvertempWarningThreshold.Value.AsDouble = BitConverter.ToSingle(bytValues, intStartingIndex);
                     intStartingIndex += 4;
+                    UpdateTempGaugeColorRegions();
 
                     blnIgnoreChanges = false;
                 }
@@ -838,6 +839,7 @@ namespace DorbeVan
                     // Same 4-byte float layout as the signal threshold.
                     editDoubleOvertempShutdownThreshold.Value.AsDouble = BitConverter.ToSingle(bytValues, intStartingIndex);
                     intStartingIndex += 4;
+                    UpdateTempGaugeColorRegions();
 
                     blnIgnoreChanges = false;
                 }

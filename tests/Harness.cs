@@ -19,13 +19,17 @@ namespace DorbeVan.Tests
 
         static Ui()
         {
+            // The UI thread fills locals: touching this class's static fields from it would wait
+            // for this static constructor to finish.
             ManualResetEvent evtReady = new ManualResetEvent(false);
+            Form frmNewMarshal = null;
+            FormSystemStatus frmNewSystemStatus = null;
             Thread thread = new Thread(() =>
             {
-                frmMarshal = new Form();
-                IntPtr handle = frmMarshal.Handle;
-                frmSystemStatus = new FormSystemStatus();
-                typeof(FormSystemStatus).Assembly.GetType("DorbeVan.Program").GetField("frmSystemStatus").SetValue(null, frmSystemStatus);
+                frmNewMarshal = new Form();
+                IntPtr handle = frmNewMarshal.Handle;
+                frmNewSystemStatus = new FormSystemStatus();
+                typeof(FormSystemStatus).Assembly.GetType("DorbeVan.Program").GetField("frmSystemStatus").SetValue(null, frmNewSystemStatus);
                 evtReady.Set();
                 Application.Run();
             });
@@ -33,6 +37,8 @@ namespace DorbeVan.Tests
             thread.IsBackground = true;
             thread.Start();
             evtReady.WaitOne();
+            frmMarshal = frmNewMarshal;
+            frmSystemStatus = frmNewSystemStatus;
         }
 
         public static T Run<T>(Func<T> func)

@@ -26,12 +26,7 @@ using NPOI.SS.UserModel;
 namespace FarPoint.Win
 {
     /// <summary>Whether a part of a sheet is drawn with the system's visual styles; held only.</summary>
-    public enum VisualStyles
-    {
-        Auto,
-        On,
-        Off
-    }
+    public enum VisualStyles { Auto, On, Off }
 }
 
 namespace FarPoint.Excel
@@ -51,11 +46,7 @@ namespace FarPoint.Excel
 namespace FarPoint.Win.Spread.Model
 {
     /// <summary>How formulas refer to cells; held only, as the sheets hold no formulas.</summary>
-    public enum ReferenceStyle
-    {
-        A1,
-        R1C1
-    }
+    public enum ReferenceStyle { A1, R1C1 }
 }
 
 namespace FarPoint.Win.Spread.CellType
@@ -78,56 +69,25 @@ namespace FarPoint.Win.Spread.CellType
         /// <summary>Highest value a user may type; held only, as the grid is not editable.</summary>
         public double MaximumValue { get; set; }
 
-        internal string Format(double value)
-        {
-            return value.ToString("F" + DecimalPlaces, CultureInfo.CurrentCulture);
-        }
+        internal string Format(double value) => value.ToString("F" + DecimalPlaces, CultureInfo.CurrentCulture);
 
         // The same number of decimal places as an Excel number format.
-        internal string ExcelFormat
-        {
-            get { return DecimalPlaces > 0 ? "0." + new string('0', DecimalPlaces) : "0"; }
-        }
+        internal string ExcelFormat => DecimalPlaces > 0 ? "0." + new string('0', DecimalPlaces) : "0";
     }
 }
 
 namespace FarPoint.Win.Spread
 {
-    public enum ScrollBarPolicy
-    {
-        AsNeeded,
-        Always,
-        Never
-    }
+    public enum ScrollBarPolicy { AsNeeded, Always, Never }
 
-    public enum CellHorizontalAlignment
-    {
-        General,
-        Left,
-        Center,
-        Right
-    }
+    public enum CellHorizontalAlignment { General, Left, Center, Right }
 
-    public enum CellVerticalAlignment
-    {
-        General,
-        Top,
-        Center,
-        Bottom
-    }
+    public enum CellVerticalAlignment { General, Top, Center, Bottom }
 
     /// <summary>How the user may work with a sheet; held only, as the grid is never edited.</summary>
-    public enum OperationMode
-    {
-        Normal,
-        ReadOnly
-    }
+    public enum OperationMode { Normal, ReadOnly }
 
-    public enum ResetOption
-    {
-        None,
-        All
-    }
+    public enum ResetOption { None, All }
 
     /// <summary>A named look for a sheet; held only. The designer sets every colour it uses explicitly.</summary>
     public sealed class SheetSkin
@@ -139,10 +99,7 @@ namespace FarPoint.Win.Spread
             this.name = name;
         }
 
-        public override string ToString()
-        {
-            return name;
-        }
+        public override string ToString() => name;
     }
 
     public static class DefaultSkins
@@ -176,9 +133,9 @@ namespace FarPoint.Win.Spread
     /// <summary>One row or column of a header area. Height of the column header's row is used; the rest is held.</summary>
     public class HeaderLine
     {
-        internal HeaderLine(float height)
+        internal HeaderLine()
         {
-            Height = height;
+            Height = SheetView.RowHeight;
             Resizable = true;
         }
 
@@ -190,23 +147,20 @@ namespace FarPoint.Win.Spread
     /// <summary>The rows or the columns of a header area.</summary>
     public class HeaderLines
     {
-        private readonly Dictionary<int, HeaderLine> lines = new Dictionary<int, HeaderLine>();
-        private readonly float height;
-
-        internal HeaderLines(float height)
+        internal HeaderLines()
         {
-            this.height = height;
-            Default = new HeaderLine(height);
         }
 
-        public HeaderLine Default { get; }
+        private readonly Dictionary<int, HeaderLine> lines = new Dictionary<int, HeaderLine>();
+
+        public HeaderLine Default { get; } = new HeaderLine();
 
         public HeaderLine Get(int index)
         {
             HeaderLine line;
             if (!lines.TryGetValue(index, out line))
             {
-                line = new HeaderLine(height);
+                line = new HeaderLine();
                 lines.Add(index, line);
             }
             return line;
@@ -219,8 +173,8 @@ namespace FarPoint.Win.Spread
         internal HeaderArea()
         {
             DefaultStyle = new StyleInfo(SystemColors.Control, SystemColors.ControlText);
-            Rows = new HeaderLines(SheetView.RowHeight);
-            Columns = new HeaderLines(SheetView.RowHeaderWidth);
+            Rows = new HeaderLines();
+            Columns = new HeaderLines();
         }
 
         public StyleInfo DefaultStyle { get; }
@@ -274,20 +228,20 @@ namespace FarPoint.Win.Spread
 
         public object Value
         {
-            get { return value; }
+            get => value;
             set { this.value = value; sheet.OnChanged(); }
         }
 
         /// <summary>Color.Empty means the sheet's default back colour.</summary>
         public Color BackColor
         {
-            get { return backColor; }
+            get => backColor;
             set { backColor = value; sheet.OnChanged(); }
         }
 
         public Font Font
         {
-            get { return font; }
+            get => font;
             set { font = value; sheet.OnChanged(); }
         }
 
@@ -312,15 +266,9 @@ namespace FarPoint.Win.Spread
             this.sheet = sheet;
         }
 
-        public Cell this[int row, int column]
-        {
-            get { return sheet.GetCell(row, column); }
-        }
+        public Cell this[int row, int column] => sheet.GetCell(row, column);
 
-        public Cell Get(int row, int column)
-        {
-            return sheet.GetCell(row, column);
-        }
+        public Cell Get(int row, int column) => sheet.GetCell(row, column);
     }
 
     /// <summary>One column of a sheet. Its label is the value of its column header cell.</summary>
@@ -344,35 +292,32 @@ namespace FarPoint.Win.Spread
 
         public float Width
         {
-            get { return width; }
+            get => width;
             set { width = value; sheet.OnChanged(); }
         }
 
         public string Label
         {
-            get { return Convert.ToString(HeaderCell.Value, CultureInfo.CurrentCulture); }
-            set { HeaderCell.Value = value; }
+            get => Convert.ToString(HeaderCell.Value, CultureInfo.CurrentCulture);
+            set => HeaderCell.Value = value;
         }
 
         /// <summary>The column's cell type; null shows values as they are.</summary>
         public NumberCellType CellType
         {
-            get { return cellType; }
+            get => cellType;
             set { cellType = value; sheet.OnChanged(); }
         }
 
         /// <summary>General means the sheet's default alignment.</summary>
         public CellHorizontalAlignment HorizontalAlignment
         {
-            get { return horizontalAlignment; }
+            get => horizontalAlignment;
             set { horizontalAlignment = value; sheet.OnChanged(); }
         }
 
         /// <summary>The width that shows the whole label and every value of the column.</summary>
-        public int GetPreferredWidth()
-        {
-            return sheet.GetPreferredWidth(this);
-        }
+        public int GetPreferredWidth() => sheet.GetPreferredWidth(this);
     }
 
     public class SheetColumns
@@ -384,15 +329,9 @@ namespace FarPoint.Win.Spread
             this.sheet = sheet;
         }
 
-        public Column this[int index]
-        {
-            get { return sheet.ColumnList[index]; }
-        }
+        public Column this[int index] => sheet.ColumnList[index];
 
-        public Column Get(int index)
-        {
-            return sheet.ColumnList[index];
-        }
+        public Column Get(int index) => sheet.ColumnList[index];
     }
 
     /// <summary>The rules Spread's smart printing applies; only LandscapeRule is applied here.</summary>
@@ -487,13 +426,13 @@ namespace FarPoint.Win.Spread
         public int ActiveColumnIndex { get; set; }
 
         internal FpSpread Owner { get; set; }
-        internal List<Column> ColumnList { get { return columns; } }
-        internal int ColumnHeaderHeight { get { return (int)ColumnHeader.Rows.Get(0).Height; } }
+        internal List<Column> ColumnList => columns;
+        internal int ColumnHeaderHeight => (int)ColumnHeader.Rows.Get(0).Height;
 
         /// <summary>Number of rows. Fewer drops the rows at the end, so 0 clears the sheet.</summary>
         public int RowCount
         {
-            get { return rows.Count; }
+            get => rows.Count;
             set
             {
                 if (value < rows.Count)
@@ -510,7 +449,7 @@ namespace FarPoint.Win.Spread
 
         public int ColumnCount
         {
-            get { return columns.Count; }
+            get => columns.Count;
             set
             {
                 if (value < columns.Count)
@@ -628,10 +567,7 @@ namespace FarPoint.Win.Spread
             return cell == null ? null : cell.Value;
         }
 
-        internal int VisibleColumnsWidth
-        {
-            get { return columns.Where(c => c.Visible).Sum(c => (int)c.Width); }
-        }
+        internal int VisibleColumnsWidth => columns.Where(c => c.Visible).Sum(c => (int)c.Width);
 
         internal static bool IsNumber(object value)
         {
@@ -735,7 +671,7 @@ namespace FarPoint.Win.Spread
                 g.DrawLine(pen, rect.Right - 1, rect.Top, rect.Right - 1, rect.Bottom - 1);
                 g.DrawLine(pen, rect.Left, rect.Bottom - 1, rect.Right - 1, rect.Bottom - 1);
             }
-            using (StringFormat format = new StringFormat(wrap ? 0 : StringFormatFlags.NoWrap))
+            using (StringFormat format = new StringFormat(wrap ? (StringFormatFlags)0 : StringFormatFlags.NoWrap))
             using (SolidBrush brush = new SolidBrush(style.ForeColor))
             {
                 format.Alignment = alignment == CellHorizontalAlignment.Right ? StringAlignment.Far
@@ -759,15 +695,9 @@ namespace FarPoint.Win.Spread
             this.owner = owner;
         }
 
-        public SheetView this[int index]
-        {
-            get { return sheets[index]; }
-        }
+        public SheetView this[int index] => sheets[index];
 
-        internal int Count
-        {
-            get { return sheets.Count; }
-        }
+        internal int Count => sheets.Count;
 
         public void AddRange(SheetView[] sheetViews)
         {
@@ -810,25 +740,19 @@ namespace FarPoint.Win.Spread
             Controls.Add(horizontalBar);
         }
 
-        public SheetViewCollection Sheets
-        {
-            get { return sheets; }
-        }
+        public SheetViewCollection Sheets => sheets;
 
-        public SheetView ActiveSheet
-        {
-            get { return sheets.Count > 0 ? sheets[0] : null; }
-        }
+        public SheetView ActiveSheet => sheets.Count > 0 ? sheets[0] : null;
 
         public ScrollBarPolicy HorizontalScrollBarPolicy
         {
-            get { return horizontalPolicy; }
+            get => horizontalPolicy;
             set { horizontalPolicy = value; UpdateScrollBars(); }
         }
 
         public ScrollBarPolicy VerticalScrollBarPolicy
         {
-            get { return verticalPolicy; }
+            get => verticalPolicy;
             set { verticalPolicy = value; UpdateScrollBars(); }
         }
 
@@ -851,10 +775,7 @@ namespace FarPoint.Win.Spread
         }
 
         /// <summary>The number of whole rows that fit in the viewport. There is one viewport, 0.</summary>
-        public int GetViewportPreferredHeight(int viewport)
-        {
-            return RowsThatFit(ActiveSheet, GridArea.Height);
-        }
+        public int GetViewportPreferredHeight(int viewport) => RowsThatFit(ActiveSheet, GridArea.Height);
 
         /// <summary>Scrolls the viewport so row is at its top, as far as the rows allow. There is one viewport, 0.</summary>
         public void SetViewportTopRow(int viewport, int row)
@@ -1041,10 +962,7 @@ namespace FarPoint.Win.Spread
             }
         }
 
-        private static bool CodeAt(string text, int index, string code)
-        {
-            return string.CompareOrdinal(text, index, code, 0, code.Length) == 0;
-        }
+        private static bool CodeAt(string text, int index, string code) => string.CompareOrdinal(text, index, code, 0, code.Length) == 0;
 
         void ISupportInitialize.BeginInit()
         {
@@ -1086,15 +1004,9 @@ namespace FarPoint.Win.Spread
             ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
 
-        private static int RowsThatFit(SheetView sheet, int height)
-        {
-            return Math.Max(0, (height - sheet.ColumnHeaderHeight) / SheetView.RowHeight);
-        }
+        private static int RowsThatFit(SheetView sheet, int height) => Math.Max(0, (height - sheet.ColumnHeaderHeight) / SheetView.RowHeight);
 
-        private static bool Shown(ScrollBarPolicy policy, bool needed)
-        {
-            return policy == ScrollBarPolicy.Always || (policy == ScrollBarPolicy.AsNeeded && needed);
-        }
+        private static bool Shown(ScrollBarPolicy policy, bool needed) => policy == ScrollBarPolicy.Always || (policy == ScrollBarPolicy.AsNeeded && needed);
 
         // Decides which scroll bars are shown, keeps the scroll position within the sheet and
         // places the bars. Showing one bar narrows the room left for the other direction.
