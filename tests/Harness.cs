@@ -31,7 +31,12 @@ namespace DorbeVan.Tests
                 frmNewSystemStatus = new FormSystemStatus();
                 typeof(FormSystemStatus).Assembly.GetType("DorbeVan.Program").GetField("frmSystemStatus").SetValue(null, frmNewSystemStatus);
                 evtReady.Set();
-                Application.Run();
+                // Program.Main, run on this thread by a test, ends this loop too when its window
+                // closes, so the loop is started again.
+                while (true)
+                {
+                    Application.Run();
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -49,6 +54,12 @@ namespace DorbeVan.Tests
         public static void Run(Action action)
         {
             frmMarshal.Invoke(action);
+        }
+
+        /// <summary>Queues the action on the UI thread without waiting, for actions that open a modal box.</summary>
+        public static void Post(Action action)
+        {
+            frmMarshal.BeginInvoke(action);
         }
 
         /// <summary>Polls the condition on the UI thread until it holds.</summary>

@@ -82,11 +82,16 @@ namespace DorbeVan.Tests
                 csNew.frmDeviceStatus.Show();
                 return csNew;
             });
-            int intStatus = CountLog("STATUS_REQUEST");
-            WaitForLog("SET_CLOCK");
-            WaitForLog("STATUS_REQUEST", intStatus + 2);
-            Ui.WaitFor(() => Ui.Get<Led>(csConnection.frmDeviceStatus, "ledDeviceConnected").Value.AsBoolean, "connected LED");
+            WaitForInformationSet(csConnection);
             return csConnection;
+        }
+
+        /// <summary>Waits until the connection has read the device information set and polls status.</summary>
+        public void WaitForInformationSet(clsConnection csConnection)
+        {
+            WaitForLog("SET_CLOCK");
+            WaitForStatus();
+            Ui.WaitFor(() => Ui.Get<Led>(csConnection.frmDeviceStatus, "ledDeviceConnected").Value.AsBoolean, "connected LED");
         }
 
         /// <summary>Waits for another status poll to be answered and shown.</summary>
