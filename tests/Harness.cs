@@ -76,6 +76,81 @@ namespace DorbeVan.Tests
             }
         }
 
+        /// <summary>A control or field of the device status window.</summary>
+        public static T Ctl<T>(this clsConnection c, string strName)
+        {
+            return Get<T>(c.frmDeviceStatus, strName);
+        }
+
+        public static void Click(this clsConnection c, string strButton)
+        {
+            Run(() => Get<Button>(c.frmDeviceStatus, strButton).PerformClick());
+        }
+
+        /// <summary>Clicks a button whose click opens a modal box, without waiting for it.</summary>
+        public static void PostClick(this clsConnection c, string strButton)
+        {
+            Button btn = Get<Button>(c.frmDeviceStatus, strButton);
+            Post(() => btn.PerformClick());
+        }
+
+        public static void SelectTab(this clsConnection c, int intTab)
+        {
+            TabControl tabs = Get<TabControl>(c.frmDeviceStatus, "tabControl1");
+            Run(() => tabs.SelectedIndex = intTab);
+        }
+
+        public static void Close(this clsConnection c)
+        {
+            Run(() => c.csEthernetPort.closeConnection());
+        }
+
+        /// <summary>
+        /// A connection to an address where no device answers, for feeding device replies
+        /// straight into its receiver as its receive task does.
+        /// </summary>
+        public static clsConnection Offline()
+        {
+            return Run(() =>
+            {
+                clsConnection c = new clsConnection(new clsDeviceInfo(new string[] { "127.0.0.250", "02:00:00:00:00:FA", "01.00\t1\tOffline", "host" }));
+                c.frmDeviceStatus.Show();
+                return c;
+            });
+        }
+
+        /// <summary>Frames the payload as the device does and feeds it to the receiver byte by byte.</summary>
+        public static void Feed(this clsConnection c, params byte[] payload)
+        {
+            byte[] frame = new byte[payload.Length + 4];
+            frame[0] = 0x1E;
+            frame[1] = (byte)payload.Length;
+            frame[2] = (byte)(payload.Length >> 8);
+            payload.CopyTo(frame, 3);
+            int intSum = frame[1] + frame[2] + payload.Sum(b => b);
+            frame[frame.Length - 1] = (byte)intSum;
+            FeedBytes(c, frame);
+        }
+
+        public static void FeedBytes(this clsConnection c, params byte[] bytes)
+        {
+            foreach (byte b in bytes)
+            {
+                c.csHostCommunications.processReceivedChar(b);
+                if (c.csHostCommunications.msgReady())
+                {
+                    c.csHostCommunications.ProcessDeviceResponse();
+                }
+            }
+            Run(() => { });
+        }
+
+        /// <summary>The frames waiting in the connection's transmit queue.</summary>
+        public static byte[][] Queued(this clsConnection c)
+        {
+            return Get<System.Collections.Generic.Queue<byte[]>>(c.csEthernetPort, "MsgQueue").ToArray();
+        }
+
         /// <summary>A field of the object, private or public, read on the UI thread.</summary>
         public static T Get<T>(object obj, string strName)
         {

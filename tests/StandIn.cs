@@ -73,13 +73,15 @@ namespace DorbeVan.Tests
         /// Opens the device as the system window does: a clsConnection with its status window
         /// shown, and waits until it has read the device information set and polls status.
         /// </summary>
-        public clsConnection Open()
+        public clsConnection Open(bool blnAdminMode = false)
         {
             clsConnection csConnection = Ui.Run(() =>
             {
+                Ui.frmSystemStatus.blnAdminMode = blnAdminMode;
                 clsDeviceInfo csInfo = new clsDeviceInfo(new string[] { strIPAddress, "02:00:00:00:00:" + strIPAddress.Split('.')[3], "01.00\t" + intModel + "\t" + strName, "host" });
                 clsConnection csNew = new clsConnection(csInfo);
                 csNew.frmDeviceStatus.Show();
+                Ui.frmSystemStatus.blnAdminMode = false;
                 return csNew;
             });
             WaitForInformationSet(csConnection);
