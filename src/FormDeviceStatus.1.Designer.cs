@@ -7,7 +7,8 @@ namespace DorbeVan
         /// <summary>
         /// Tab 1: the properties that parts 1, 3 and 4 leave unset, starting inside label13's, and
         /// the event wiring of the trim and mute controls. The controls stand on the column grid
-        /// of the remote attenuation row: master at x 60, channels 1 to 8 from x 160.
+        /// of the remote attenuation row: master at x 60, channels 1 to 8 from x 160. Then the
+        /// first of tab 2's controls, whose list part 3 continues.
         /// </summary>
         private void InitializeComponentPart2()
         {
@@ -969,6 +970,19 @@ namespace DorbeVan
             // toolTip1
             // 
             this.toolTip1.SetToolTip(this.switchLeverMeterMode, "Up: input level, down: output level");
+            // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.btnUpdateFirmware);
+            this.tabPage2.Controls.Add(this.btnGetDebugData);
+            this.tabPage2.Controls.Add(this.gbDebugData);
+            this.tabPage2.Controls.Add(this.lblOvertempShutdownThreshold);
+            this.tabPage2.Controls.Add(this.editDoubleOvertempShutdownThreshold);
+            this.tabPage2.Controls.Add(this.lblOvertempWarningThreshold);
+            this.tabPage2.Controls.Add(this.editDoubleOvertempWarningThreshold);
+            this.tabPage2.Controls.Add(this.gbMXZPowerAllocation);
+            this.tabPage2.Controls.Add(this.pictureBox2);
+            this.tabPage2.Controls.Add(this.lblVoltageSelectSw);
         }
 
         #endregion

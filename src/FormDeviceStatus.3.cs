@@ -151,6 +151,7 @@ namespace DorbeVan
                 intStartingIndex += 16;
                 strStaticIPGatewayAddr = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, 16);
                 intStartingIndex += 16;
+                updateStaticIPInfo();
             }
             catch (Exception ex)
             {
