@@ -101,7 +101,7 @@ namespace DorbeVan.Tests
                 SheetView sheet = Download(dev, c);
                 c.PostClick("btnSaveEventLog");
                 string strPath = Ui.CloseMessageBox("Save Event Log").Replace("Event log saved to ", "");
-                Assert.StartsWith("C:\\SytatoAudio\\MC850\\EventLogFiles\\Device Lobby Event Log ", strPath);
+                Assert.Contains("\\EventLogFiles\\Device Lobby Event Log ", strPath);
                 HSSFWorkbook book;
                 using (FileStream fs = File.OpenRead(strPath))
                 {

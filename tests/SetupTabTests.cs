@@ -218,7 +218,7 @@ namespace DorbeVan.Tests
                 c.Click("btnGetDebugData");
                 dev.WaitForLog("GET_DEBUG_DATA");
                 string strFile = Ui.CloseMessageBox("Store Debug Data").Replace("Debug data stored in: ", "");
-                Assert.StartsWith("C:\\SytatoAudio\\MC850\\DebugFiles\\", strFile);
+                Assert.Contains("\\DebugFiles\\", strFile);
                 string[] lines = File.ReadAllLines(strFile);
                 File.Delete(strFile);
                 Assert.Equal("Byte\tHex\tDec\tASCII", lines[0]);

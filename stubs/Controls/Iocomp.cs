@@ -344,6 +344,12 @@ namespace Iocomp.Instrumentation.Standard
 
     public class DisplayString : InstrumentControl
     {
+        public DisplayString()
+        {
+            BackColor = Color.Black;
+            ForeColor = Color.Lime;
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             PaintReadout(e.Graphics, Value.AsString);
@@ -354,6 +360,8 @@ namespace Iocomp.Instrumentation.Standard
     {
         public DisplayDouble()
         {
+            BackColor = Color.Black;
+            ForeColor = Color.Lime;
             TextFormatting = new TextFormatting(UpdateView);
         }
 
