@@ -46,14 +46,27 @@ namespace DorbeVan.Tests
             frmSystemStatus = frmNewSystemStatus;
         }
 
+        /// <summary>
+        /// Runs the function on the UI thread and returns its result. A modal box that a test did
+        /// not expect keeps the UI thread busy, so the wait is bounded and the test fails.
+        /// </summary>
         public static T Run<T>(Func<T> func)
         {
-            return (T)frmMarshal.Invoke(func);
+            if (!frmMarshal.InvokeRequired)
+            {
+                return func();
+            }
+            IAsyncResult result = frmMarshal.BeginInvoke(func);
+            if (!result.AsyncWaitHandle.WaitOne(30000))
+            {
+                throw new TimeoutException("The UI thread did not answer: is a message box open?");
+            }
+            return (T)frmMarshal.EndInvoke(result);
         }
 
         public static void Run(Action action)
         {
-            frmMarshal.Invoke(action);
+            Run(() => { action(); return true; });
         }
 
         /// <summary>Queues the action on the UI thread without waiting, for actions that open a modal box.</summary>
