@@ -24,7 +24,7 @@ namespace DorbeVan.Tests
         }
 
         /// <summary>Selects the Event Log tab, which downloads the log, and waits for the end of the chain.</summary>
-        private static SheetView Download(StandIn dev, clsConnection c)
+        private static SheetView Download(clsConnection c)
         {
             c.SelectTab(2);
             Assert.Equal("Event log downloaded sucessfully from device", Ui.CloseMessageBox("Download Complete"));
@@ -39,7 +39,7 @@ namespace DorbeVan.Tests
                 clsConnection c = dev.Open();
                 Ui.Run(() => c.Ctl<SwitchLed>("switchLedDeviceMode").Value.AsBoolean = false);
                 dev.WaitForLog("event STANDBY_STATUS_CHANGE");
-                SheetView sheet = Download(dev, c);
+                SheetView sheet = Download(c);
                 Assert.Equal(3, Ui.Run(() => sheet.RowCount));
                 Assert.Equal("SYSTEM POWER UP", Row(sheet, 0)[1]);
                 Assert.Equal("SYSTEM CLOCK SET", Row(sheet, 1)[1]);
@@ -58,7 +58,7 @@ namespace DorbeVan.Tests
             using (StandIn dev = new StandIn())
             {
                 clsConnection c = dev.Open();
-                SheetView sheet = Download(dev, c);
+                SheetView sheet = Download(c);
                 c.PostClick("btnClearEventLog");
                 Assert.Equal("This will clear the event log in the device.", Ui.CloseMessageBox("Are You Sure", DialogResult.OK));
                 dev.WaitForLog("ERASE_EVENT_LOG");
@@ -75,7 +75,7 @@ namespace DorbeVan.Tests
             using (StandIn dev = new StandIn())
             {
                 clsConnection c = dev.Open();
-                Download(dev, c);
+                Download(c);
                 string strPdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
                 Directory.CreateDirectory(strPdfDir);
                 DateTime dtStart = DateTime.Now.AddSeconds(-1);
@@ -98,7 +98,7 @@ namespace DorbeVan.Tests
             using (StandIn dev = new StandIn("Lobby", 1))
             {
                 clsConnection c = dev.Open();
-                SheetView sheet = Download(dev, c);
+                SheetView sheet = Download(c);
                 c.PostClick("btnSaveEventLog");
                 string strPath = Ui.CloseMessageBox("Save Event Log").Replace("Event log saved to ", "");
                 Assert.Contains("\\EventLogFiles\\Device Lobby Event Log ", strPath);

@@ -197,11 +197,5 @@ namespace DorbeVan.Tests
                 return strText;
             });
         }
-
-        /// <summary>True while a form with this caption is open and visible.</summary>
-        public static bool IsOpen(string strCaption)
-        {
-            return Run(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == strCaption && f.Visible));
-        }
     }
 }

@@ -185,7 +185,7 @@ namespace DorbeVan.Tests
             });
             c.PostClick("btnSaveIPAddress");
             Assert.Equal("You must enter a subnet mask", Ui.CloseMessageBox("Data Required"));
-            Assert.Empty(c.Queued().Where(f => f[3] == 0x21));
+            Assert.DoesNotContain(c.Queued(), f => f[3] == 0x21);
             Ui.Run(() => c.Ctl<RadioButton>("rbUseDHCP").Checked = true);
             c.Click("btnSaveIPAddress");
             Assert.Equal(new byte[] { 0x21, 0 }, c.Queued().Last().Skip(3).Take(2));
