@@ -157,7 +157,10 @@ namespace DorbeVan
             {
                 if (EthernetSocket != null)
                 {
-                    EthernetSocket.Shutdown(SocketShutdown.Both);
+                    if (EthernetSocket.Connected)
+                    {
+                        EthernetSocket.Shutdown(SocketShutdown.Both);
+                    }
                     EthernetSocket.Close();
                     EthernetSocket = null;
 
@@ -193,11 +196,15 @@ namespace DorbeVan
 
         /// <summary>
         /// Sends only when the socket exists and reports Connected. A frame that is skipped here is
-        /// lost, because it has already been dequeued. The response timer starts only after a
-        /// successful Send.
+        /// lost, because it has already been dequeued. The response timer starts whether or not
+        /// the frame could be sent, so a peer that has closed its end times out like a silent one.
         /// </summary>
         private void sendDeviceMsg(byte[] bytMsg)
         {
+            // Setting the waiting flag blocks the transmit task from sending anything else until a
+            // complete response arrives or NORMAL_MSG_TIMEOUT passes.
+            dtMsgSentTime = DateTime.Now;
+            blnWaitingForResponse = true;
             try
             {
                 if (EthernetSocket != null)
@@ -205,11 +212,6 @@ namespace DorbeVan
                     if (EthernetSocket.Connected)
                     {
                         EthernetSocket.Send(bytMsg);
-
-                        // Setting the waiting flag blocks the transmit task from sending anything
-                        // else until a complete response arrives or NORMAL_MSG_TIMEOUT passes.
-                        dtMsgSentTime = DateTime.Now;
-                        blnWaitingForResponse = true;
                     }
                 }
             }
@@ -1417,7 +1419,9 @@ namespace DorbeVan
                         }
                         else
                         {
-                            if (EthernetSocket.Poll(0, SelectMode.SelectRead) == false)
+                            // A socket whose peer has closed polls readable with no data
+                            // waiting; that counts as no data, so the timeout rule below applies.
+                            if (EthernetSocket.Poll(0, SelectMode.SelectRead) == false || EthernetSocket.Available == 0)
                             {
                                 blnLeaveReceiveTask = true;
                                 if (blnWaitingForResponse)
@@ -1445,9 +1449,7 @@ namespace DorbeVan
                             }
                             else
                             {
-                                // Poll reported the socket readable, which includes the case where
-                                // the peer has closed the connection. In that case Receive returns
-                                // 0 bytes and the buffer keeps its previous byte.
+                                // Poll reported the socket readable with data waiting.
                                 EthernetSocket.Receive(bytReceiveBuffer, 0, 1, SocketFlags.None);
                                 csThisConnection.csHostCommunications.processReceivedChar(bytReceiveBuffer[0]);
 

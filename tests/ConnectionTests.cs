@@ -7,28 +7,35 @@ namespace DorbeVan.Tests
 {
     public class ConnectionTests
     {
-        private static void Signal(StandIn dev, string strSignal)
-        {
-            Process.Start("pkill", "-" + strSignal + " -f \"DeviceStandIn.exe " + dev.strIPAddress + " \"").WaitForExit();
-        }
-
-        [Fact]
-        public void J34_LinkLoss_AfterSixUnansweredRequestsClosesTheWindowAndTheDeviceCanBeOpenedAnew()
+        /// <summary>
+        /// A device that falls silent (its stand-in paused) or closes its end (its stand-in ended)
+        /// is dropped after six unanswered requests, and opens anew once it answers again.
+        /// </summary>
+        [Theory]
+        [InlineData("STOP")]
+        [InlineData("TERM")]
+        public void J34_LinkLoss_AfterSixUnansweredRequestsClosesTheWindowAndTheDeviceCanBeOpenedAnew(string strSignal)
         {
             using (StandIn dev = new StandIn())
             {
                 clsConnection c = SystemWindowTests.OpenFromList(dev);
                 FormDeviceStatus frm = c.frmDeviceStatus;
-                Signal(dev, "STOP");
+                dev.Signal(strSignal);
                 Stopwatch sw = Stopwatch.StartNew();
                 Ui.WaitFor(() => c.csEthernetPort.getConnectionState() == clsEthernetComm.CONNECTION_STATE.OFFLINE_ERROR, "link loss", 30000);
                 Assert.InRange(sw.ElapsedMilliseconds, 15000, 25000);
                 Assert.Null(c.frmDeviceStatus);
                 Ui.WaitFor(() => !frm.Visible, "status window gone");
-                Signal(dev, "CONT");
-                clsConnection again = SystemWindowTests.OpenFromList(dev);
-                Assert.NotSame(c, again);
-                again.Close();
+                if (strSignal == "STOP")
+                {
+                    dev.Signal("CONT");
+                }
+                using (StandIn restarted = strSignal == "STOP" ? null : new StandIn(dev.strName, dev.intModel, dev.strIPAddress))
+                {
+                    clsConnection again = SystemWindowTests.OpenFromList(restarted ?? dev);
+                    Assert.NotSame(c, again);
+                    again.Close();
+                }
             }
         }
 

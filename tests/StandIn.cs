@@ -25,9 +25,10 @@ namespace DorbeVan.Tests
         public readonly string strName;
         public readonly int intModel;
 
-        public StandIn(string _strName = "Amp", int _intModel = 1)
+        /// <summary>Starts a stand-in on the next free address, or on the given one.</summary>
+        public StandIn(string _strName = "Amp", int _intModel = 1, string _strIPAddress = null)
         {
-            strIPAddress = "127.0.0." + Interlocked.Increment(ref intNextAddress);
+            strIPAddress = _strIPAddress ?? "127.0.0." + Interlocked.Increment(ref intNextAddress);
             strName = _strName;
             intModel = _intModel;
             string strRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
@@ -48,6 +49,12 @@ namespace DorbeVan.Tests
         {
             process.StandardInput.WriteLine(strLine);
             process.StandardInput.Flush();
+        }
+
+        /// <summary>Sends the signal (STOP, CONT, TERM) to this stand-in's own process.</summary>
+        public void Signal(string strSignal)
+        {
+            Process.Start("kill", "-" + strSignal + " " + process.Id).WaitForExit();
         }
 
         public int CountLog(string strText)
