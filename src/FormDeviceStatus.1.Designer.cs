@@ -4,12 +4,6 @@ namespace DorbeVan
     {
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// Tab 1: the properties that parts 1, 3 and 4 leave unset, starting inside label13's, and
-        /// the event wiring of the trim and mute controls. The controls stand on the column grid
-        /// of the remote attenuation row: master at x 60, channels 1 to 8 from x 160. Then the
-        /// first of tab 2's controls, whose list part 3 continues.
-        /// </summary>
         private void InitializeComponentPart2()
         {
             this.label13.Location = new System.Drawing.Point(918, 290);
@@ -966,10 +960,6 @@ namespace DorbeVan
             this.ledDeviceConnected.Name = "ledDeviceConnected";
             this.ledDeviceConnected.Size = new System.Drawing.Size(100, 60);
             this.ledDeviceConnected.LoadingEnd();
-            // 
-            // toolTip1
-            // 
-            this.toolTip1.SetToolTip(this.switchLeverMeterMode, "Up: input level, down: output level");
             // 
             // tabPage2
             // 

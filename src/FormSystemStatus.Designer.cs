@@ -116,7 +116,6 @@ namespace DorbeVan
             this.Controls.Add(this.listViewDevices);
             this.Name = "FormSystemStatus";
             this.Text = "System Status";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormSystemStatus_FormClosing);
             this.Load += new System.EventHandler(this.FormSystemStatus_Load);
             this.ResumeLayout(false);
 

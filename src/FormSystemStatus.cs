@@ -116,13 +116,5 @@ namespace DorbeVan
         {
             openSelectedDevice();
         }
-
-        private void FormSystemStatus_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            foreach (clsConnection csConnection in dicConnections.Values)
-            {
-                csConnection.csEthernetPort.closeConnection();
-            }
-        }
     }
 }

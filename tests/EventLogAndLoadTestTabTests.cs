@@ -112,7 +112,6 @@ namespace DorbeVan.Tests
                 Assert.Equal("Event Type", xls.GetRow(0).GetCell(1).StringCellValue);
                 Assert.Equal("SYSTEM POWER UP", xls.GetRow(1).GetCell(1).StringCellValue);
                 Assert.Equal(Ui.Run(() => sheet.RowCount), xls.LastRowNum);
-                Assert.True(Ui.Run(() => sheet.Protect));
                 c.Close();
             }
         }

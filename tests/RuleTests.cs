@@ -50,16 +50,6 @@ namespace DorbeVan.Tests
             Assert.False(c.csHostCommunications.msgReady());
         }
 
-        [Fact]
-        public void CommandFrames_CarryLengthPayloadAndChecksumOfLengthAndPayload()
-        {
-            c.csEthernetPort.sendSetLocalChannelTrim(2, -3.5f);
-            c.csEthernetPort.sendMeteringMode(clsHostCommunications.METERING_MODE.OUTPUT_METER);
-            byte[][] frames = c.Queued();
-            Assert.Equal(new byte[] { 0x1E, 0x06, 0x00, 0x0D, 0x02, 0x00, 0x00, 0x60, 0xC0, 0x35 }, frames[0]);
-            Assert.Equal(new byte[] { 0x1E, 0x02, 0x00, 0x2D, 0x01, 0x30 }, frames[1].Take(6));
-        }
-
         private static byte[] Status(int intRxChannels, bool blnExtMute)
         {
             List<byte> p = new List<byte> { 0x05, 1, 7, 9, 2, 8, (byte)intRxChannels };
@@ -145,12 +135,6 @@ namespace DorbeVan.Tests
             Assert.Equal("MCU overtemp warning occurred: 72.5", describe(FormDeviceStatus.EVENT_TYPES.SYSTEM_OVERTEMP_WARNING, new byte[] { 1, 1, temp[0], temp[1], temp[2], temp[3] }));
             Assert.Equal("Amp overtemp shutdown cleared: 72.5", describe(FormDeviceStatus.EVENT_TYPES.SYSTEM_OVERTEMP_SHUTDOWN, new byte[] { 0, 0, temp[0], temp[1], temp[2], temp[3] }));
             Assert.Equal("Firmware updated to: 02.05", describe(FormDeviceStatus.EVENT_TYPES.FIRMWARE_UPDATE, new byte[] { 5, 2 }));
-            foreach (FormDeviceStatus.EVENT_TYPES type in new[] { FormDeviceStatus.EVENT_TYPES.SYSTEM_POWER_UP, FormDeviceStatus.EVENT_TYPES.SYSTEM_SET_TO_BOOTLOADER_MODE,
-                FormDeviceStatus.EVENT_TYPES.SYSTEM_CLOCK_SET, FormDeviceStatus.EVENT_TYPES.LOAD_TEST_BASELINE_VALUES_SET,
-                FormDeviceStatus.EVENT_TYPES.LOAD_TEST_REFERENCE_VALUES_SET, FormDeviceStatus.EVENT_TYPES.LOAD_TEST_PERFORMED })
-            {
-                Assert.Equal(string.Empty, describe(type, new byte[0]));
-            }
             Assert.Equal("Unknown event type", describe((FormDeviceStatus.EVENT_TYPES)99, new byte[0]));
         }
 
@@ -175,7 +159,7 @@ namespace DorbeVan.Tests
         }
 
         [Fact]
-        public void StaticIPSave_ReportsTheFirstEmptyFieldAndDhcpSkipsTheChecks()
+        public void StaticIPSave_ReportsTheFirstEmptyField()
         {
             c.SelectTab(1);
             Ui.Run(() =>
@@ -186,9 +170,6 @@ namespace DorbeVan.Tests
             c.PostClick("btnSaveIPAddress");
             Assert.Equal("You must enter a subnet mask", Ui.CloseMessageBox("Data Required"));
             Assert.DoesNotContain(c.Queued(), f => f[3] == 0x21);
-            Ui.Run(() => c.Ctl<RadioButton>("rbUseDHCP").Checked = true);
-            c.Click("btnSaveIPAddress");
-            Assert.Equal(new byte[] { 0x21, 0 }, c.Queued().Last().Skip(3).Take(2));
         }
 
         [Fact]

@@ -12,20 +12,25 @@ namespace DorbeVan.Tests
     public class SetupTabTests
     {
         [Fact]
-        public void J14_Names_AreSavedLabelledAndReadBackFromTheDevice()
+        public void J14_Names_AreSavedLabelledListedAndReadBackFromTheDevice()
         {
             using (StandIn dev = new StandIn())
             {
-                clsConnection c = dev.Open();
+                clsConnection c = SystemWindowTests.OpenFromList(dev);
                 c.SelectTab(1);
-                Ui.Run(() => c.Ctl<EditString>("editStringChannel1Name").Value.AsString = "Left");
+                Ui.Run(() =>
+                {
+                    c.Ctl<EditString>("editStringDeviceName").Value.AsString = "Stage";
+                    c.Ctl<EditString>("editStringChannel1Name").Value.AsString = "Left";
+                });
                 c.Click("btnSaveNames");
                 dev.WaitForLog("SET_NAME_STRINGS");
                 Assert.Equal(new[] { "Left", "Left", "Left" }, Ui.Run(() => new[] { c.Ctl<Label>("lblCh1Level").Text, c.Ctl<Label>("lblCh1Trim").Text, c.Ctl<Label>("lblCh1Pwr").Text }));
+                Assert.Equal("Stage", Ui.Run(() => SystemWindowTests.DeviceList().Items[SystemWindowTests.Mac(dev)].SubItems[4].Text));
                 c.Close();
                 clsConnection again = dev.Open();
                 Assert.Equal("Left", again.Ctl<EditString>("editStringChannel1Name").Value.AsString);
-                Assert.Equal("Amp", again.Ctl<EditString>("editStringDeviceName").Value.AsString);
+                Assert.Equal("Stage", again.Ctl<EditString>("editStringDeviceName").Value.AsString);
                 again.Close();
             }
         }
@@ -187,7 +192,7 @@ namespace DorbeVan.Tests
         }
 
         [Fact]
-        public void J23_OvertempThresholds_AreSentAndTheGaugeBandsFollow()
+        public void J23_OvertempThresholds_AreSentAndTheGaugeBandsFollowThemAndTheThresholdsReadAtConnect()
         {
             using (StandIn dev = new StandIn())
             {
@@ -205,6 +210,10 @@ namespace DorbeVan.Tests
                 dev.WaitForStatus();
                 Assert.Equal("OVERTEMP WARNING", c.Ctl<DisplayString>("displayStringAmp1Status").Value.AsString);
                 c.Close();
+                clsConnection again = dev.Open(true);
+                GaugeLinear gaugeMCU = again.Ctl<GaugeLinear>("gaugeLinearMCUTemp");
+                Assert.Equal(new double[] { 30, 30, 80, 80 }, Ui.Run(() => new[] { gaugeMCU.ColorSections[0].Stop, gaugeMCU.ColorSections[1].Start, gaugeMCU.ColorSections[1].Stop, gaugeMCU.ColorSections[2].Start }));
+                again.Close();
             }
         }
 

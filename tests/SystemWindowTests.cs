@@ -13,13 +13,13 @@ namespace DorbeVan.Tests
 {
     public class SystemWindowTests
     {
-        private static ListView DeviceList()
+        public static ListView DeviceList()
         {
             Ui.Run(() => Ui.frmSystemStatus.Show());
             return Ui.Get<ListView>(Ui.frmSystemStatus, "listViewDevices");
         }
 
-        private static string Mac(StandIn dev)
+        public static string Mac(StandIn dev)
         {
             return "02:00:00:00:00:" + int.Parse(dev.strIPAddress.Split('.')[3]).ToString("X2");
         }

@@ -92,20 +92,12 @@ namespace FarPoint.Win.Spread
     /// <summary>A named look for a sheet; held only. The designer sets every colour it uses explicitly.</summary>
     public sealed class SheetSkin
     {
-        private readonly string name;
-
-        internal SheetSkin(string name)
-        {
-            this.name = name;
-        }
-
-        public override string ToString() => name;
     }
 
     public static class DefaultSkins
     {
-        public static readonly SheetSkin Professional1 = new SheetSkin("Professional1");
-        public static readonly SheetSkin Professional3 = new SheetSkin("Professional3");
+        public static readonly SheetSkin Professional1 = new SheetSkin();
+        public static readonly SheetSkin Professional3 = new SheetSkin();
     }
 
     /// <summary>
@@ -205,10 +197,6 @@ namespace FarPoint.Win.Spread
         /// <summary>The header cell of a column. The column header has a single row, row 0.</summary>
         public Cell Get(int row, int column)
         {
-            if (row != 0)
-            {
-                throw new ArgumentOutOfRangeException(nameof(row));
-            }
             return sheet.Columns[column].HeaderCell;
         }
     }
@@ -746,13 +734,11 @@ namespace FarPoint.Win.Spread
 
         public ScrollBarPolicy HorizontalScrollBarPolicy
         {
-            get => horizontalPolicy;
             set { horizontalPolicy = value; UpdateScrollBars(); }
         }
 
         public ScrollBarPolicy VerticalScrollBarPolicy
         {
-            get => verticalPolicy;
             set { verticalPolicy = value; UpdateScrollBars(); }
         }
 

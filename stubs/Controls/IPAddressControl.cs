@@ -10,7 +10,6 @@ namespace IPAddressControlLib
     public class IPAddressControl : UserControl
     {
         private readonly TextBox[] fields = new TextBox[4];
-        private bool readOnly;
 
         public IPAddressControl()
         {
@@ -21,7 +20,6 @@ namespace IPAddressControlLib
                 field.MaxLength = 3;
                 field.TextAlign = HorizontalAlignment.Center;
                 field.KeyPress += field_KeyPress;
-                field.TextChanged += field_TextChanged;
                 fields[i] = field;
                 Controls.Add(field);
             }
@@ -34,10 +32,8 @@ namespace IPAddressControlLib
 
         public bool ReadOnly
         {
-            get { return readOnly; }
             set
             {
-                readOnly = value;
                 foreach (TextBox field in fields)
                 {
                     field.ReadOnly = value;
@@ -67,9 +63,11 @@ namespace IPAddressControlLib
             }
         }
 
-        protected override void OnResize(EventArgs e)
+        // Laid out on layout rather than on resize: the form's auto-scaling resizes this control
+        // first and then scales its fields, which would push the last field past the edge.
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnResize(e);
+            base.OnLayout(e);
             LayoutFields();
         }
 
@@ -107,11 +105,6 @@ namespace IPAddressControlLib
             {
                 e.Handled = true;
             }
-        }
-
-        private void field_TextChanged(object sender, EventArgs e)
-        {
-            OnTextChanged(EventArgs.Empty);
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Iocomp instrumentation controls (Iocomp.Instrumentation.Standard and
 // Iocomp.Instrumentation.Professional), written from this project's callers in src/.
-// It holds only the types and members that src/ and its designer files use.
+// It holds only the types and members that src/ and its designer files use, and beside them
+// what users use: the slider's keyboard steps and the edit boxes' editing.
 
 using System;
 using System.Collections.Generic;
@@ -94,22 +95,10 @@ namespace Iocomp.Classes
 
     public class ValueDoubleEventArgs : EventArgs
     {
-        public ValueDoubleEventArgs(double value)
-        {
-            Value = value;
-        }
-
-        public double Value { get; }
     }
 
     public class ValueBooleanEventArgs : EventArgs
     {
-        public ValueBooleanEventArgs(bool value)
-        {
-            Value = value;
-        }
-
-        public bool Value { get; }
     }
 
     // How a number is shown: Precision digits after the decimal point, then UnitsText.
@@ -452,7 +441,7 @@ namespace Iocomp.Instrumentation.Standard
         protected override void OnValueChanged()
         {
             base.OnValueChanged();
-            if (!Loading) ValueChanged?.Invoke(this, new ValueBooleanEventArgs(Value.AsBoolean));
+            if (!Loading) ValueChanged?.Invoke(this, new ValueBooleanEventArgs());
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -516,7 +505,7 @@ namespace Iocomp.Instrumentation.Standard
         protected override void OnValueChanged()
         {
             base.OnValueChanged();
-            if (!Loading) ValueChanged?.Invoke(this, new ValueDoubleEventArgs(Value.AsDouble));
+            if (!Loading) ValueChanged?.Invoke(this, new ValueDoubleEventArgs());
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
@@ -661,7 +650,7 @@ namespace Iocomp.Instrumentation.Standard
         protected override void OnValueChanged()
         {
             base.OnValueChanged();
-            if (!Loading) ValueChanged?.Invoke(this, new ValueDoubleEventArgs(Value.AsDouble));
+            if (!Loading) ValueChanged?.Invoke(this, new ValueDoubleEventArgs());
         }
 
         protected override void UpdateView()
@@ -700,7 +689,7 @@ namespace Iocomp.Instrumentation.Professional
         protected override void OnValueChanged()
         {
             base.OnValueChanged();
-            if (!Loading) ValueChanged?.Invoke(this, new ValueBooleanEventArgs(Value.AsBoolean));
+            if (!Loading) ValueChanged?.Invoke(this, new ValueBooleanEventArgs());
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

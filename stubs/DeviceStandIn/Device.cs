@@ -47,7 +47,6 @@ namespace DeviceStandIn
         const int POWER_LIST_ITEMS = 12; // combo items in FormDeviceStatus.2.Designer.cs: 125,100,80,60,50,40,30,20,10,5,3,0 W
         const int MAX_PAYLOAD = 400;     // clsHostCommunications.MAX_RECEIVE_MSG_LENGTH
 
-        public readonly string Ip;
         public readonly byte[] Mac;
         public readonly string HostName;
         readonly byte fwHi, fwLo;
@@ -61,7 +60,6 @@ namespace DeviceStandIn
         float warnThreshold = 70f, shutdownThreshold = 85f;
         byte staticIpFlag = 0;
         readonly byte[] staticIp = new byte[48];   // address, mask, gateway: 16 bytes each
-        byte[] codecData = new byte[0];
         DateTime clockBase = new DateTime(2000, 1, 1);   // an unset real-time clock
         DateTime clockSetAt = DateTime.UtcNow;
         byte meteringMode = 0;              // METERING_MODE: 0 input, 1 output
@@ -88,7 +86,7 @@ namespace DeviceStandIn
 
         public Device(string ip, string name, byte model, byte[] mac, string hostName, byte fwHi, byte fwLo)
         {
-            Ip = ip; Model = model; Mac = mac; HostName = hostName; this.fwHi = fwHi; this.fwLo = fwLo;
+            Model = model; Mac = mac; HostName = hostName; this.fwHi = fwHi; this.fwLo = fwLo;
             names[0] = Field(name);
             for (int ch = 1; ch < CHANNELS; ch++) names[ch] = Field("Channel " + ch);
             for (int ch = 0; ch < 8; ch++)
@@ -306,8 +304,6 @@ namespace DeviceStandIn
                     w.Write((byte)(events.Count >= EVENT_LOG_CAPACITY ? 1 : 0));
                     return true;
 
-                case Cmd.STATUS_UPDATE_REQUEST: return true;   // the program reads nothing more
-
                 case Cmd.IDENTIFY: Program.Log("identify: front panel LEDs blink"); w.Write((byte)1); return true;
 
                 case Cmd.GO_TO_BOOTLOADER_MODE: AddEvent(EventType.SYSTEM_SET_TO_BOOTLOADER_MODE); return true;
@@ -318,13 +314,6 @@ namespace DeviceStandIn
                     if (n < 1 || p[1] < 1 || p[1] > 3) return false;
                     Model = p[1]; w.Write((byte)1); w.Write(Model); return true;
 
-                case Cmd.GET_IP_ADDR: w.Write(Field(Ip)); return true;
-
-                case Cmd.SET_CODEC_DATA:
-                    codecData = new byte[n]; Array.Copy(p, 1, codecData, 0, n); w.Write((byte)1); return true;
-
-                case Cmd.GET_CODEC_DATA: w.Write((byte)1); w.Write(codecData); return true;
-
                 case Cmd.SET_LOCAL_CHANNEL_TRIM:
                     {
                         if (n < 5 || p[1] >= CHANNELS) return false;
@@ -332,10 +321,6 @@ namespace DeviceStandIn
                         if (float.IsNaN(v) || float.IsInfinity(v)) return false;
                         localTrim[p[1]] = v; w.Write((byte)1); return true;
                     }
-
-                case Cmd.GET_LOCAL_CHANNEL_TRIMS: foreach (float v in localTrim) w.Write(v); return true;
-
-                case Cmd.GET_TOTAL_CHANNEL_TRIMS: for (int ch = 0; ch < CHANNELS; ch++) w.Write(Total(ch)); return true;
 
                 case Cmd.SET_CHANNEL_MUTE:
                     if (n < 2 || p[1] >= CHANNELS) return false;

@@ -2,10 +2,8 @@
 // Program.cs: command line, UDP discovery answer, TCP host-protocol server and stdin "surroundings".
 //
 // Command line:
-//   DeviceStandIn.exe <ip 127.x.x.x> <name> <model 1|2|3 or LZ_D|CV_D|MXZ_D> [mac] [hostname] [firmware]
-//     mac       six hex bytes "02:00:00:00:00:02" (default: 02:00:00:00:00:<last octet of ip>)
-//     hostname  discovery host name (default: standin-<last octet of ip>)
-//     firmware  "major.minor", e.g. 1.4 (default 1.0)
+//   DeviceStandIn.exe <ip 127.x.x.x> <name> <model 1|2|3>
+//   MAC 02:00:00:00:00:<last octet of ip>, host name standin-<last octet of ip>, firmware 01.00.
 //   Only loopback addresses are accepted. Discovery: UDP 30303 (bound to 127.255.255.255 with
 //   SO_REUSEADDR); host protocol: TCP <ip>:50000, one client at a time.
 //
@@ -47,31 +45,15 @@ namespace DeviceStandIn
             IPAddress ip;
             byte model;
             if (args.Length < 3 || !IPAddress.TryParse(args[0], out ip) || !IPAddress.IsLoopback(ip)
-                || ip.AddressFamily != AddressFamily.InterNetwork || !ParseModel(args[2], out model))
+                || ip.AddressFamily != AddressFamily.InterNetwork
+                || !byte.TryParse(args[2], out model) || model < 1 || model > 3)
             {
-                Console.Error.WriteLine("usage: DeviceStandIn.exe <ip 127.x.x.x> <name> <model 1|2|3|LZ_D|CV_D|MXZ_D> [mac] [hostname] [firmware major.minor]");
+                Console.Error.WriteLine("usage: DeviceStandIn.exe <ip 127.x.x.x> <name> <model 1|2|3>");
                 return 2;
             }
             byte last = ip.GetAddressBytes()[3];
-            byte[] mac = { 0x02, 0, 0, 0, 0, last };
-            if (args.Length > 3)
-            {
-                string[] parts = args[3].Split(':', '-');
-                if (parts.Length != 6) { Console.Error.WriteLine("bad mac: " + args[3]); return 2; }
-                for (int i = 0; i < 6; i++) mac[i] = Convert.ToByte(parts[i], 16);
-            }
-            string host = args.Length > 4 ? args[4] : "standin-" + last;
-            byte fwHi = 1, fwLo = 0;
-            if (args.Length > 5)
-            {
-                string[] v = args[5].Split('.');
-                if (v.Length != 2 || !byte.TryParse(v[0], out fwHi) || !byte.TryParse(v[1], out fwLo))
-                {
-                    Console.Error.WriteLine("bad firmware: " + args[5]); return 2;
-                }
-            }
             logTag = ip.ToString();
-            dev = new Device(ip.ToString(), args[1], model, mac, host, fwHi, fwLo);
+            dev = new Device(ip.ToString(), args[1], model, new byte[] { 0x02, 0, 0, 0, 0, last }, "standin-" + last, 1, 0);
 
             TcpListener listener = new TcpListener(ip, HOST_PORT);
             listener.Start();
@@ -87,14 +69,6 @@ namespace DeviceStandIn
                 dev.Name, model, dev.FirmwareText, ip, HOST_PORT, DISCOVERY_PORT));
             Serve(listener);
             return 0;
-        }
-
-        static bool ParseModel(string s, out byte model)
-        {
-            string[] names = { "LZ_D", "CV_D", "MXZ_D" };
-            int i = Array.IndexOf(names, s.ToUpperInvariant());
-            if (i >= 0) { model = (byte)(i + 1); return true; }
-            return byte.TryParse(s, out model) && model >= 1 && model <= 3;
         }
 
         static void Start(ThreadStart body, string name)
