@@ -395,8 +395,8 @@ namespace DorbeVan
                     MessageBox.Show(excError.Message, "Update Local Channel Trims", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
+                blnIgnoreChanges = false;
             }
-            blnIgnoreChanges = false;
         }
 
         public void updateTotalChannelTrims()
@@ -647,10 +647,10 @@ namespace DorbeVan
                     MessageBox.Show(excError.Message, "Update Auto-sleep Time", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 }
-            }
 
-            // Runs on both paths, so the flag is cleared even after an exception in the switch.
-            blnIgnoreChanges = false;
+                // Cleared on the UI thread only, and even after an exception in the switch.
+                blnIgnoreChanges = false;
+            }
         }
 
         public void updateSpeakerImpedance(byte[] bytValue, int intStartingIndex)
@@ -686,9 +686,9 @@ namespace DorbeVan
                     MessageBox.Show(excError.Message, "Update Speaker Impedance", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 }
-            }
 
-            blnIgnoreChanges = false;
+                blnIgnoreChanges = false;
+            }
         }
 
         /// <summary>
@@ -722,6 +722,7 @@ namespace DorbeVan
             {
                 try
                 {
+                    blnIgnoreChanges = true;
                     // All 8 bytes are copied before any combo is touched. A buffer that is too
                     // short therefore throws before the display changes.
                     byte[] bytPowerAlloc = new byte[8];
@@ -754,15 +755,13 @@ namespace DorbeVan
                     cbMXZCh8PwrAllocation.SelectedIndex = cbLZCh8PwrAllocation.SelectedIndex;
 
                     updateMXZTotalWatts();
-
-                    blnIgnoreChanges = false;
                 }
                 catch (Exception excError)
                 {
                     MessageBox.Show(excError.Message, "Update Power Allocation", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
-                
+                blnIgnoreChanges = false;
             }
         }
 

@@ -686,9 +686,10 @@ namespace DorbeVan
             if (this.fpSpreadEventLog.ActiveSheet.RowCount > 0)
             {
                 // The file name includes the device name and the current date and time, with
-                // commas and colons replaced. The folder must already exist.
+                // commas, colons and the characters a file name cannot hold replaced, so the file
+                // stays in its folder. The folder must already exist.
                 string strPath = "C:\\SytatoAudio\\MC850\\EventLogFiles\\Device ";
-                strPath += this.displayStringDeviceName.Value.AsString;
+                strPath += string.Join("_", this.displayStringDeviceName.Value.AsString.Split(Path.GetInvalidFileNameChars()));
                 string strDateTime = DateTime.Now.ToLongDateString().Replace(',', ' ');
                 string strTime = DateTime.Now.ToShortTimeString().Replace(':', '_'); ;
                 strPath += (" Event Log " + strDateTime + " " + strTime + ".xls");
