@@ -56,7 +56,7 @@ namespace DorbeVan
             byte[] ipAdressBytes = address.GetAddressBytes();
             byte[] subnetMaskBytes = subnetMask.GetAddressBytes();
 
-            // Mismatched lengths (4 bytes against 16) end up in the caller's catch.
+            // Mismatched lengths (4 bytes against 16) end up in the caller's catch for that address.
             if (ipAdressBytes.Length != subnetMaskBytes.Length)
             {
                 throw new ArgumentException("Lengths of IP address and subnet mask do not match.");
@@ -97,11 +97,21 @@ namespace DorbeVan
                                     {
                                         if (!uai.IPv4Mask.Equals(noaddr))
                                         {
-                                            IPAddress broadcast_address = GetBroadcastAddress(uai.Address, uai.IPv4Mask);
-                                            // Inform devices of discovery request
-                                            byte[] bArray = Encoding.ASCII.GetBytes("Discovery: Who is out there?");
+                                            // A failing address, such as one on an interface that
+                                            // is down, is reported and the others still get the
+                                            // request.
+                                            try
+                                            {
+                                                IPAddress broadcast_address = GetBroadcastAddress(uai.Address, uai.IPv4Mask);
+                                                // Inform devices of discovery request
+                                                byte[] bArray = Encoding.ASCII.GetBytes("Discovery: Who is out there?");
 
-                                            GlobalUDP.UDPClient.Send(bArray, bArray.Length, new IPEndPoint(broadcast_address, DISCOVERY_PORT));
+                                                GlobalUDP.UDPClient.Send(bArray, bArray.Length, new IPEndPoint(broadcast_address, DISCOVERY_PORT));
+                                            }
+                                            catch (Exception e)
+                                            {
+                                                Console.WriteLine("Discovery request not sent from {0} : {1}", uai.Address, e.Message);
+                                            }
                                         }
                                     }
                                 }
@@ -112,8 +122,7 @@ namespace DorbeVan
             }
             catch
             {
-                // Any exception ends the whole loop, so interfaces after the failing one get no
-                // request on that call.
+                // An exception outside the sends, in listing the interfaces, ends the whole loop.
                 return;
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Text;
 using System.Windows.Forms;
 using System.Net;
@@ -40,10 +41,10 @@ namespace DorbeVan
         private CONNECTION_STATE intConnectionState = CONNECTION_STATE.CONNECTION_NOT_OPEN;
         private DateTime dtConnectionAttemptTime;
         /// <summary>
-        /// The queue is filled from UI calls and drained by the transmit timer thread without any
-        /// locking.
+        /// The queue is filled from UI calls, drained by the transmit timer thread and cleared on
+        /// close, so it is a thread-safe queue.
         /// </summary>
-        private Queue<byte[]> MsgQueue = new Queue<byte[]>();
+        private ConcurrentQueue<byte[]> MsgQueue = new ConcurrentQueue<byte[]>();
         private System.Timers.Timer transmitTimer;
         private System.Timers.Timer receiveTimer;
 
@@ -60,7 +61,7 @@ namespace DorbeVan
         {
             csThisConnection = _csConnection;
 
-            MsgQueue.Clear();
+            while (MsgQueue.TryDequeue(out _)) { }
 
             intConnectionState = CONNECTION_STATE.CONNECTION_NOT_OPEN;
             intPortNo = SERVER_PORTS_START;
@@ -159,7 +160,16 @@ namespace DorbeVan
                 {
                     if (EthernetSocket.Connected)
                     {
-                        EthernetSocket.Shutdown(SocketShutdown.Both);
+                        // Connected can still be set after the peer has dropped the link, and
+                        // Shutdown may then throw; the socket is closed below all the same.
+                        try
+                        {
+                            EthernetSocket.Shutdown(SocketShutdown.Both);
+                        }
+                        catch (SocketException e)
+                        {
+                            Console.WriteLine("SocketException : {0}", e.ToString());
+                        }
                     }
                     EthernetSocket.Close();
                     EthernetSocket = null;
@@ -168,7 +178,7 @@ namespace DorbeVan
                     blnDeviceJustConnected = false;
                     blnWaitingForResponse = false;
 
-                    MsgQueue.Clear();
+                    while (MsgQueue.TryDequeue(out _)) { }
 
                     // The form is shut down and its reference cleared after the socket fields are
                     // reset. Code that later reads frmDeviceStatus has to allow for it being null.
@@ -504,12 +514,16 @@ namespace DorbeVan
         }
 
         /// <summary>
-        /// Writes the UTF-8 bytes of the name and then pads with zeros up to 16 bytes. The fixed
-        /// layout holds only when a name encodes to 16 bytes or fewer. A name of exactly 16 bytes
-        /// has no zero terminator.
+        /// Writes the UTF-8 bytes of the name and then pads with zeros up to 16 bytes. A longer
+        /// name is cut to the whole characters that fit, so the fixed layout holds. A name of
+        /// exactly 16 bytes has no zero terminator.
         /// </summary>
         private void getNameStringBytes(string strNameString, byte[] bytMsgBuffer, ref int intMsgIndex)
         {
+            while (System.Text.Encoding.UTF8.GetByteCount(strNameString) > 16)
+            {
+                strNameString = strNameString.Remove(strNameString.Length - 1);
+            }
             byte[] bytNameBuffer = System.Text.Encoding.UTF8.GetBytes(strNameString);
 
             int intIndex = 0;
@@ -994,7 +1008,7 @@ namespace DorbeVan
             int intIndex, intPayloadLength;
 
             intIndex = 3;
-            byte[] bytMsg = new byte[9];
+            byte[] bytMsg = new byte[6];
 
             bytMsg[intIndex++] = 0x2D;
             bytMsg[intIndex++] = (byte)intNewMode;
@@ -1180,7 +1194,7 @@ namespace DorbeVan
             int intIndex, intPayloadLength;
 
             intIndex = 3;
-            byte[] bytMsg = new byte[10];
+            byte[] bytMsg = new byte[7];
 
             bytMsg[intIndex++] = 0x32;
             bytMsg[intIndex++] = (byte)intChannel;
@@ -1370,9 +1384,8 @@ namespace DorbeVan
                                 }
                             }
 
-                            if (MsgQueue.Count > 0)
+                            if (MsgQueue.TryDequeue(out bytMsg))
                             {
-                                bytMsg = MsgQueue.Dequeue();
                                 sendDeviceMsg(bytMsg);
                             }
                         }

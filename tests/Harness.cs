@@ -161,7 +161,7 @@ namespace DorbeVan.Tests
         /// <summary>The frames waiting in the connection's transmit queue.</summary>
         public static byte[][] Queued(this clsConnection c)
         {
-            return Get<System.Collections.Generic.Queue<byte[]>>(c.csEthernetPort, "MsgQueue").ToArray();
+            return Get<System.Collections.Concurrent.ConcurrentQueue<byte[]>>(c.csEthernetPort, "MsgQueue").ToArray();
         }
 
         /// <summary>A field of the object, private or public, read on the UI thread.</summary>

@@ -31,7 +31,18 @@ namespace DorbeVan.Tests
                 clsConnection again = dev.Open();
                 Assert.Equal("Left", again.Ctl<EditString>("editStringChannel1Name").Value.AsString);
                 Assert.Equal("Stage", again.Ctl<EditString>("editStringDeviceName").Value.AsString);
+
+                // Eight Cyrillic letters and a digit are 17 UTF-8 bytes: the name is cut to the
+                // letters that fill its 16-byte field, and the names after it keep their places.
+                again.SelectTab(1);
+                Ui.Run(() => again.Ctl<EditString>("editStringDeviceName").Value.AsString = "Гостиная2");
+                again.Click("btnSaveNames");
+                dev.WaitForLog("SET_NAME_STRINGS", 2);
                 again.Close();
+                clsConnection third = dev.Open();
+                Assert.Equal("Гостиная", third.Ctl<EditString>("editStringDeviceName").Value.AsString);
+                Assert.Equal("Left", third.Ctl<EditString>("editStringChannel1Name").Value.AsString);
+                third.Close();
             }
         }
 

@@ -80,6 +80,41 @@ namespace DorbeVan.Tests
         }
 
         [Fact]
+        public void J2_Discover_RequestGoesOutOnTheInterfacesAfterOneThatFails()
+        {
+            // v1 is listed before v0 and is down, so the request to its broadcast address fails;
+            // v0 is up and gets the request.
+            Ip("link add v0 type veth peer name v1");
+            try
+            {
+                Ip("addr add 10.9.9.1/24 dev v1");
+                Ip("addr add 10.10.0.1/24 dev v0");
+                Ip("link set v0 up");
+                using (UdpClient udp = new UdpClient())
+                {
+                    udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                    udp.Client.Bind(new IPEndPoint(IPAddress.Parse("10.10.0.255"), 30303));
+                    udp.Client.ReceiveTimeout = 5000;
+                    DeviceList();
+                    Ui.Run(() => Ui.Get<Button>(Ui.frmSystemStatus, "btnDiscover").PerformClick());
+                    IPEndPoint from = null;
+                    Assert.Equal("Discovery: Who is out there?", Encoding.ASCII.GetString(udp.Receive(ref from)));
+                }
+            }
+            finally
+            {
+                Ip("link del v0");
+            }
+        }
+
+        private static void Ip(string strArgs)
+        {
+            System.Diagnostics.Process ip = System.Diagnostics.Process.Start("ip", strArgs);
+            ip.WaitForExit();
+            Assert.Equal(0, ip.ExitCode);
+        }
+
+        [Fact]
         public void J2_MalformedDiscoveryReply_ShowsTheDeviceInfoMessage()
         {
             DeviceList();
