@@ -53,19 +53,19 @@ namespace DorbeVan
         // patterned after: https://stackoverflow.com/questions/4820211/programatically-obtain-the-broadcast-address-of-a-network-interface
         private static IPAddress GetBroadcastAddress(IPAddress address, IPAddress subnetMask)
         {
-            byte[] ipAdressBytes = address.GetAddressBytes();
+            byte[] ipAddressBytes = address.GetAddressBytes();
             byte[] subnetMaskBytes = subnetMask.GetAddressBytes();
 
             // Mismatched lengths (4 bytes against 16) end up in the caller's catch for that address.
-            if (ipAdressBytes.Length != subnetMaskBytes.Length)
+            if (ipAddressBytes.Length != subnetMaskBytes.Length)
             {
                 throw new ArgumentException("Lengths of IP address and subnet mask do not match.");
             }
 
-            byte[] broadcastAddress = new byte[ipAdressBytes.Length];
+            byte[] broadcastAddress = new byte[ipAddressBytes.Length];
             for (int i = 0; i < broadcastAddress.Length; i++)
             {
-                broadcastAddress[i] = (byte)(ipAdressBytes[i] | (subnetMaskBytes[i] ^ 255));
+                broadcastAddress[i] = (byte)(ipAddressBytes[i] | (subnetMaskBytes[i] ^ 255));
             }
             return new IPAddress(broadcastAddress);
         }
@@ -85,17 +85,17 @@ namespace DorbeVan
                         IPInterfaceProperties ipi = nif.GetIPProperties();
                         if (ipi != null)
                         {
-                            UnicastIPAddressInformationCollection ucaddr = ipi.UnicastAddresses;
-                            if (ucaddr.Count > 0)
+                            UnicastIPAddressInformationCollection unicastAddresses = ipi.UnicastAddresses;
+                            if (unicastAddresses.Count > 0)
                             {
                                 // for each assigned address on this interface:
-                                foreach (UnicastIPAddressInformation uai in ucaddr)
+                                foreach (UnicastIPAddressInformation uai in unicastAddresses)
                                 {
                                     // Calculate the broadcast address
-                                    IPAddress noaddr = IPAddress.Parse("0.0.0.0");
+                                    IPAddress noMask = IPAddress.Parse("0.0.0.0");
                                     if (uai.IPv4Mask != null)
                                     {
-                                        if (!uai.IPv4Mask.Equals(noaddr))
+                                        if (!uai.IPv4Mask.Equals(noMask))
                                         {
                                             // A failing address, such as one on an interface that
                                             // is down, is reported and the others still get the
@@ -104,9 +104,9 @@ namespace DorbeVan
                                             {
                                                 IPAddress broadcast_address = GetBroadcastAddress(uai.Address, uai.IPv4Mask);
                                                 // Inform devices of discovery request
-                                                byte[] bArray = Encoding.ASCII.GetBytes("Discovery: Who is out there?");
+                                                byte[] bytDiscoveryRequest = Encoding.ASCII.GetBytes("Discovery: Who is out there?");
 
-                                                GlobalUDP.UDPClient.Send(bArray, bArray.Length, new IPEndPoint(broadcast_address, DISCOVERY_PORT));
+                                                GlobalUDP.UDPClient.Send(bytDiscoveryRequest, bytDiscoveryRequest.Length, new IPEndPoint(broadcast_address, DISCOVERY_PORT));
                                             }
                                             catch (Exception e)
                                             {
@@ -150,72 +150,72 @@ namespace DorbeVan
         void ReceiveCallback(IAsyncResult ar)
         {
             UdpState s = (UdpState)ar.AsyncState;
-            byte[] bArray = s.UDPClient.EndReceive(ar, ref s.EP);
+            byte[] bytReply = s.UDPClient.EndReceive(ar, ref s.EP);
 
             int i = 0;
 
             // SYTATO devices send TLV formatted strings in the response 
 
-            string temp1 = string.Empty;
+            string strMACAddress = string.Empty;
             // The tag byte is consumed even when it does not match, so a missing field shifts the
             // next tag check by one byte.
-            if (i < bArray.Length && bArray[i++] == (int)ANNOUNCE_FIELD_PAYLOAD.ANNOUNCE_FIELD_MAC_ADDR)
+            if (i < bytReply.Length && bytReply[i++] == (int)ANNOUNCE_FIELD_PAYLOAD.ANNOUNCE_FIELD_MAC_ADDR)
             {
-                for (int j = 0; j < 6 && i < bArray.Length; j++)
+                for (int j = 0; j < 6 && i < bytReply.Length; j++)
                 {
-                    temp1 += string.Format("{0:X2}:", bArray[i++]);
+                    strMACAddress += string.Format("{0:X2}:", bytReply[i++]);
                 }
                 // Drops the trailing colon, leaving a string such as "00:1A:2B:3C:4D:5E".
-                temp1 = temp1.TrimEnd(':');
+                strMACAddress = strMACAddress.TrimEnd(':');
                 // skip the MAC Address type and its length
                 i += 2;
             }
 
-            string temp2 = string.Empty;
-            if (i < bArray.Length && bArray[i++] == (int)ANNOUNCE_FIELD_PAYLOAD.ANNOUNCE_FIELD_MAC_TYPE)
+            string strFirmwareModelName = string.Empty;
+            if (i < bytReply.Length && bytReply[i++] == (int)ANNOUNCE_FIELD_PAYLOAD.ANNOUNCE_FIELD_MAC_TYPE)
             {
-                for (; i < bArray.Length; i++)
+                for (; i < bytReply.Length; i++)
                 {
                     // Ends in a CRLF
-                    if (bArray[i] == 0x0d)
+                    if (bytReply[i] == 0x0d)
                     {
                         // Steps past the CR and the LF that follows it.
                         i += 2;
                         break;
                     }
                     // Each byte becomes one char, so only single-byte text comes through as sent.
-                    temp2 += ((char)bArray[i]).ToString();
+                    strFirmwareModelName += ((char)bytReply[i]).ToString();
                 }
             }
 
 
-            bool bContinue = false;
-            string temp3 = string.Empty;
-            if (i < bArray.Length && bArray[i++] == (int)ANNOUNCE_FIELD_PAYLOAD.ANNOUNCE_FIELD_HOST_NAME)
+            bool blnHostNameFound = false;
+            string strHostName = string.Empty;
+            if (i < bytReply.Length && bytReply[i++] == (int)ANNOUNCE_FIELD_PAYLOAD.ANNOUNCE_FIELD_HOST_NAME)
             {
-                for (; i < bArray.Length; i++)
+                for (; i < bytReply.Length; i++)
                 {
                     // Ends in a CRLF
-                    if (bArray[i] == 0x0d)
+                    if (bytReply[i] == 0x0d)
                     {
                         i += 2;
                         break;
                     }
-                    temp3 += ((char)bArray[i]).ToString();
+                    strHostName += ((char)bytReply[i]).ToString();
                 }
-                bContinue = true;
+                blnHostNameFound = true;
             }
 
 
             // Re-armed before the list update, so an exception thrown there does not stop later
             // replies from being received.
             s.UDPClient.BeginReceive(new AsyncCallback(ReceiveCallback), s);
-            if (bContinue)
+            if (blnHostNameFound)
             {
                 // The order IP, MAC, model field, host name matches the indexes 0 to 3 that
                 // clsDeviceInfo reads.
-                string temp4 = s.EP.Address.ToString() + "\n" +  temp1+ "\n" + temp2 + "\n" + temp3 + "\n";
-                Program.frmSystemStatus.updateDiscoveredDeviceList(temp4);
+                string strDeviceDiscoveryInfo = s.EP.Address.ToString() + "\n" +  strMACAddress+ "\n" + strFirmwareModelName + "\n" + strHostName + "\n";
+                Program.frmSystemStatus.updateDiscoveredDeviceList(strDeviceDiscoveryInfo);
             }
         }
     }
