@@ -245,7 +245,7 @@ namespace DorbeVan
         /// </summary>
         private byte[] assembleMsg(ref byte[] bytMsg, int intPayloadLength)
         {
-            ushort CS = 0x0000;
+            ushort uintChecksum = 0x0000;
 
             int intIndex = 0;
             // Frame layout: start byte 0x1E, payload length as two bytes low byte first, the
@@ -262,12 +262,12 @@ namespace DorbeVan
             // 06.
             for(i = 1; i <= (intPayloadLength + 2); ++i)
             {
-               CS += bytMsg[i];
+               uintChecksum += bytMsg[i];
             }
 
             // After the loop i equals payload length + 3, which is the first byte past the
             // payload.
-            bytMsg[i] = (byte)(CS & 0x00ff);
+            bytMsg[i] = (byte)(uintChecksum & 0x00ff);
 
             return bytMsg;
         }
@@ -520,7 +520,7 @@ namespace DorbeVan
         /// </summary>
         private void getNameStringBytes(string strNameString, byte[] bytMsgBuffer, ref int intMsgIndex)
         {
-            while (System.Text.Encoding.UTF8.GetByteCount(strNameString) > 16)
+            while (System.Text.Encoding.UTF8.GetByteCount(strNameString) > clsDeviceInfo.MAX_NAME_STRING)
             {
                 strNameString = strNameString.Remove(strNameString.Length - 1);
             }
@@ -532,7 +532,7 @@ namespace DorbeVan
                 bytMsgBuffer[intMsgIndex++] = bytNameBuffer[intIndex];
             }
 
-            for (; intIndex < 16; ++intIndex)
+            for (; intIndex < clsDeviceInfo.MAX_NAME_STRING; ++intIndex)
             {
                 bytMsgBuffer[intMsgIndex++] = 0x00;
             }
@@ -647,7 +647,7 @@ namespace DorbeVan
             MsgQueue.Enqueue(getSignalThresholdLevelCmd());
         }
 
-        private byte[] sendSetSpeakerImpedanceCmd(int intValue)
+        private byte[] setSpeakerImpedanceCmd(int intValue)
         {
             int intIndex, intPayloadLength;
 
@@ -664,7 +664,7 @@ namespace DorbeVan
 
         public void sendSetSpeakerImpedance(int intValue)
         {
-            MsgQueue.Enqueue(sendSetSpeakerImpedanceCmd(intValue));
+            MsgQueue.Enqueue(setSpeakerImpedanceCmd(intValue));
         }
 
         private byte[] getSpeakerImpedanceCmd()
@@ -818,7 +818,7 @@ namespace DorbeVan
             MsgQueue.Enqueue(getLoadTestInfoCmd());
         }
 
-        private byte[] sendSetPowerAllocationCmd_Model_LZ()
+        private byte[] setPowerAllocationCmd_Model_LZ()
         {
             int intIndex, intPayloadLength;
 
@@ -844,10 +844,10 @@ namespace DorbeVan
 
         public void sendSetPowerAllocation_Model_LZ()
         {
-            MsgQueue.Enqueue(sendSetPowerAllocationCmd_Model_LZ());
+            MsgQueue.Enqueue(setPowerAllocationCmd_Model_LZ());
         }
 
-        private byte[] sendSetPowerAllocationCmd_Model_MXZ()
+        private byte[] setPowerAllocationCmd_Model_MXZ()
         {
             int intIndex, intPayloadLength;
 
@@ -857,12 +857,12 @@ namespace DorbeVan
             bytMsg[intIndex++] = 0x1C;
             // On this model channels 1 to 6 always send the fixed value 11. Only channels 7 and 8
             // come from the form.
-            bytMsg[intIndex++] = (byte)11;
-            bytMsg[intIndex++] = (byte)11;
-            bytMsg[intIndex++] = (byte)11;
-            bytMsg[intIndex++] = (byte)11;
-            bytMsg[intIndex++] = (byte)11;
-            bytMsg[intIndex++] = (byte)11;
+            bytMsg[intIndex++] = 11;
+            bytMsg[intIndex++] = 11;
+            bytMsg[intIndex++] = 11;
+            bytMsg[intIndex++] = 11;
+            bytMsg[intIndex++] = 11;
+            bytMsg[intIndex++] = 11;
             bytMsg[intIndex++] = (byte)(csThisConnection.frmDeviceStatus.cbMXZCh7PwrAllocation.SelectedIndex);
             bytMsg[intIndex++] = (byte)(csThisConnection.frmDeviceStatus.cbMXZCh8PwrAllocation.SelectedIndex);
 
@@ -873,7 +873,7 @@ namespace DorbeVan
 
         public void sendSetPowerAllocation_Model_MXZ()
         {
-            MsgQueue.Enqueue(sendSetPowerAllocationCmd_Model_MXZ());
+            MsgQueue.Enqueue(setPowerAllocationCmd_Model_MXZ());
         }
 
         private byte[] getPowerAllocationCmd()
@@ -909,7 +909,7 @@ namespace DorbeVan
             {
                 bytMsg[intIndex++] = bytStaticIP[i];
             }
-            for(; i < 16; ++i)
+            for(; i < clsDeviceInfo.MAX_IP_ADDR; ++i)
             {
                 bytMsg[intIndex++] = 0x00;
             }
@@ -919,7 +919,7 @@ namespace DorbeVan
             {
                 bytMsg[intIndex++] = bytSubnetMask[i];
             }
-            for (; i < 16; ++i)
+            for (; i < clsDeviceInfo.MAX_IP_ADDR; ++i)
             {
                 bytMsg[intIndex++] = 0x00;
             }
@@ -929,7 +929,7 @@ namespace DorbeVan
             {
                 bytMsg[intIndex++] = bytGateway[i];
             }
-            for (; i < 16; ++i)
+            for (; i < clsDeviceInfo.MAX_IP_ADDR; ++i)
             {
                 bytMsg[intIndex++] = 0x00;
             }
