@@ -12,7 +12,7 @@ namespace DorbeVan
         /// the shared device mode switch. Called once per amplifier, so the mode switch ends up
         /// showing the state of the last amplifier passed.
         /// </summary>
-        private void displayAmpStatus(clsDeviceStatus.AMP_STATE intCurrentState, ref DisplayString displayStringAmpStatus, ref CheckBox chkAmpDisabled)
+        private void displayAmpStatus(clsDeviceStatus.AMP_STATE intCurrentState, DisplayString displayStringAmpStatus, CheckBox chkAmpDisabled)
         {
             // The enum name is shown with underscores as spaces, e.g. OVERTEMP_WARNING becomes
             // "OVERTEMP WARNING", so renaming an enum member changes the visible text.
@@ -143,10 +143,10 @@ namespace DorbeVan
             {
                // Amplifier i (0 to 3) drives channel pair 2i+1 and 2i+2. For example,
                // intAmpState[2] controls channels 5 and 6.
-               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[0], ref displayStringAmp1Status, ref chkChannels_1_2_Disabled);
-               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[1], ref displayStringAmp2Status, ref chkChannels_3_4_Disabled);
-               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[2], ref displayStringAmp3Status, ref chkChannels_5_6_Disabled);
-               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[3], ref displayStringAmp4Status, ref chkChannels_7_8_Disabled);
+               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[0], displayStringAmp1Status, chkChannels_1_2_Disabled);
+               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[1], displayStringAmp2Status, chkChannels_3_4_Disabled);
+               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[2], displayStringAmp3Status, chkChannels_5_6_Disabled);
+               displayAmpStatus(csThisConnection.csDeviceStatus.intAmpState[3], displayStringAmp4Status, chkChannels_7_8_Disabled);
             }
         }
 
@@ -212,7 +212,7 @@ namespace DorbeVan
 
                 if (intMeteringMode == clsHostCommunications.METERING_MODE.OUTPUT_METER)
                 {
-                    for (int intIndex = 0; intIndex < 8; intIndex++)
+                    for (int intIndex = 0; intIndex < clsDeviceInfo.MAX_AMPS * 2; intIndex++)
                     {
                         // The mute array is offset by one because slot 0 is the master, as in the
                         // trim arrays. Meter index 0 is channel 1 and reads blnChannelMuted[1].
@@ -233,7 +233,7 @@ namespace DorbeVan
                 }
                 else
                 {
-                    for (int intIndex = 0; intIndex < 8; intIndex++)
+                    for (int intIndex = 0; intIndex < clsDeviceInfo.MAX_AMPS * 2; intIndex++)
                     {
                         signalLevelMeters[intIndex].Value.AsDouble = csThisConnection.csDeviceStatus.sngRxChannelData[intIndex];
                         signalLevelReadouts[intIndex].Value.AsDouble = csThisConnection.csDeviceStatus.sngRxChannelData[intIndex];
@@ -255,12 +255,12 @@ namespace DorbeVan
             }
             else
             {
-                // sngTemp1 feeds the amplifier gauge and sngTemp2 feeds the MCU gauge. Each value
+                // sngAmpTemp feeds the amplifier gauge and sngMCUTemp feeds the MCU gauge. Each value
                 // goes to both its gauge and its numeric display.
-                gaugeLinearAmpTemp.Value.AsDouble = csThisConnection.csDeviceStatus.sngTemp1;
-                gaugeLinearMCUTemp.Value.AsDouble = csThisConnection.csDeviceStatus.sngTemp2;
-                displayDoubleTempAmp.Value.AsDouble = csThisConnection.csDeviceStatus.sngTemp1;
-                displayDoubleTempMCU.Value.AsDouble = csThisConnection.csDeviceStatus.sngTemp2;
+                gaugeLinearAmpTemp.Value.AsDouble = csThisConnection.csDeviceStatus.sngAmpTemp;
+                gaugeLinearMCUTemp.Value.AsDouble = csThisConnection.csDeviceStatus.sngMCUTemp;
+                displayDoubleTempAmp.Value.AsDouble = csThisConnection.csDeviceStatus.sngAmpTemp;
+                displayDoubleTempMCU.Value.AsDouble = csThisConnection.csDeviceStatus.sngMCUTemp;
             }
 
         }
@@ -383,7 +383,7 @@ namespace DorbeVan
                 {
                     blnIgnoreChanges = true;
                     // Nine entries: index 0 is the master and 1 to 8 are the channels.
-                    for (int intIndex = 0; intIndex < 9; intIndex++)
+                    for (int intIndex = 0; intIndex < clsDeviceInfo.MAX_CHANNELS; intIndex++)
                     {
                         updateLocalChannelTrim(intIndex);
                     }
@@ -437,7 +437,7 @@ namespace DorbeVan
                 {
                    // Nine mute buttons, the master first and then channels 1 to 8. An exception
                    // stops the loop, and the buttons already updated keep their new state.
-                   for (int intIndex = 0; intIndex < 9; intIndex++)
+                   for (int intIndex = 0; intIndex < clsDeviceInfo.MAX_CHANNELS; intIndex++)
                    {
                       updateMuteButton(intIndex);
                    }
@@ -480,8 +480,7 @@ namespace DorbeVan
         {
            // Device names arrive padded with NULs to a fixed 16-byte width. Only trailing NULs are
            // removed, and NULs inside the name are kept.
-           char[] charsToTrim = {'\0'}; 
-           strName = strName.TrimEnd(charsToTrim);
+           strName = strName.TrimEnd('\0');
 
             switch (intNameIndex)
             {
@@ -593,9 +592,9 @@ namespace DorbeVan
                     {
                         // A buffer shorter than 144 bytes past the start makes GetString throw.
                         // The exception is caught below, and the names already read stay applied.
-                        strName = Encoding.UTF8.GetString(bytNameStrings, intNameIndex, 16);
+                        strName = Encoding.UTF8.GetString(bytNameStrings, intNameIndex, clsDeviceInfo.MAX_NAME_STRING);
                         setNameString(intIndex, strName);
-                        intNameIndex += 16;
+                        intNameIndex += clsDeviceInfo.MAX_NAME_STRING;
                     }
 
                 }
@@ -725,25 +724,25 @@ namespace DorbeVan
                     blnIgnoreChanges = true;
                     // All 8 bytes are copied before any combo is touched. A buffer that is too
                     // short therefore throws before the display changes.
-                    byte[] bytPowerAlloc = new byte[8];
+                    byte[] bytPowerAlloc = new byte[clsDeviceInfo.MAX_AMPS * 2];
 
-                    for (int intIndex = 0; intIndex < 8; intIndex++)
+                    for (int intIndex = 0; intIndex < clsDeviceInfo.MAX_AMPS * 2; intIndex++)
                     {
                         bytPowerAlloc[intIndex] = bytMsgData[intStartingIndex++];
                     }
 
-                    intStartingIndex = 0;
+                    int intChannelIndex = 0;
                     // Each byte is used directly as a list position, not as a watt value. A byte
                     // at or beyond Items.Count throws, and the channels already set keep their new
                     // selection.
-                    cbLZCh1PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh2PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh3PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh4PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh5PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh6PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh7PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
-                    cbLZCh8PwrAllocation.SelectedIndex = bytPowerAlloc[intStartingIndex++];
+                    cbLZCh1PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh2PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh3PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh4PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh5PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh6PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh7PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
+                    cbLZCh8PwrAllocation.SelectedIndex = bytPowerAlloc[intChannelIndex++];
 
                     // Group totals are recomputed only after all eight selections are in place.
                     updateLZGroup1TotalWatts();

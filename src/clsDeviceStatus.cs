@@ -8,8 +8,8 @@ namespace DorbeVan
         /// </summary>
         public int intNoOfTxChannels;
         public int intNoOfRxChannels;
-        public float sngTemp1;
-        public float sngTemp2;
+        public float sngAmpTemp;
+        public float sngMCUTemp;
         public int intVoltageSelectSwitch;
         public bool blnExtMute; // external mute switch indicator
         public bool blnEventLogFull;

@@ -356,9 +356,9 @@ namespace DorbeVan
                 evtEvent.stEventTime.intDay = bytMsgData[intStartingIndex++];
                 evtEvent.stEventTime.intMonth = bytMsgData[intStartingIndex++];
                 evtEvent.stEventTime.intYear = bytMsgData[intStartingIndex++];
-                evtEvent.bytEventType = (byte)bytMsgData[intStartingIndex++];
+                evtEvent.bytEventType = bytMsgData[intStartingIndex++];
                 for (n = 0; n < FormDeviceStatus.MAX_EVENT_DATA; n++)
-                    evtEvent.bytEventData[n] = (byte)bytMsgData[intStartingIndex++];
+                    evtEvent.bytEventData[n] = bytMsgData[intStartingIndex++];
                 csThisConnection.frmDeviceStatus.displayEventRecord(evtEvent);
                 // The progress text is 1-based and is shown before the counter increments. On the
                 // third record it reads "3 of N".
@@ -391,8 +391,8 @@ namespace DorbeVan
                 // Counts larger than the arrays in clsDeviceStatus raise an exception, which ends
                 // the whole update through the catch. In that case none of the form refresh calls
                 // run.
-                csThisConnection.csDeviceStatus.intNoOfTxChannels = (int)bytMsg[intIndex++];
-                csThisConnection.csDeviceStatus.intNoOfRxChannels = (int)bytMsg[intIndex++];
+                csThisConnection.csDeviceStatus.intNoOfTxChannels = bytMsg[intIndex++];
+                csThisConnection.csDeviceStatus.intNoOfRxChannels = bytMsg[intIndex++];
 
                 for (int i = 0; i < csThisConnection.csDeviceStatus.intNoOfTxChannels; i++)
                 {
@@ -411,21 +411,21 @@ namespace DorbeVan
                 {
                     // Only a byte value of exactly 1 counts as true, and every other value means
                     // false. The mute and flag bytes below follow the same rule.
-                    csThisConnection.csDeviceStatus.blnMeterLeds[i] = ((int)bytMsg[intIndex++] == 1 ? true : false);
+                    csThisConnection.csDeviceStatus.blnMeterLeds[i] = (bytMsg[intIndex++] == 1 ? true : false);
                 }
 
-                csThisConnection.csDeviceStatus.sngTemp1 = BitConverter.ToSingle(bytMsg, intIndex);
+                csThisConnection.csDeviceStatus.sngAmpTemp = BitConverter.ToSingle(bytMsg, intIndex);
                 intIndex += 4;
-                csThisConnection.csDeviceStatus.sngTemp2 = BitConverter.ToSingle(bytMsg, intIndex);
+                csThisConnection.csDeviceStatus.sngMCUTemp = BitConverter.ToSingle(bytMsg, intIndex);
                 intIndex += 4;
 
-                csThisConnection.csDeviceStatus.intVoltageSelectSwitch = (int)bytMsg[intIndex++];
+                csThisConnection.csDeviceStatus.intVoltageSelectSwitch = bytMsg[intIndex++];
 
-                csThisConnection.csDeviceStatus.blnExtMute = ((int)bytMsg[intIndex++] == 1 ? true : false);
+                csThisConnection.csDeviceStatus.blnExtMute = (bytMsg[intIndex++] == 1 ? true : false);
 
                 for (int i = 0; i < clsDeviceInfo.MAX_CHANNELS; i++)
                 {
-                    csThisConnection.csDeviceStatus.blnChannelMuted[i] = ((int)bytMsg[intIndex++] == 1 ? true : false);
+                    csThisConnection.csDeviceStatus.blnChannelMuted[i] = (bytMsg[intIndex++] == 1 ? true : false);
                 }
 
                 // While a local trim edit is in progress, the device's value is skipped so the
@@ -457,7 +457,7 @@ namespace DorbeVan
                     intIndex += 4;
                 }
 
-                csThisConnection.csDeviceStatus.blnEventLogFull = ((int)bytMsg[intIndex++] == 1 ? true : false);
+                csThisConnection.csDeviceStatus.blnEventLogFull = (bytMsg[intIndex++] == 1 ? true : false);
 
                 // With zero RX channels there is no meter data, so the meter refresh is skipped.
                 // All the other displays are still updated.
@@ -490,7 +490,7 @@ namespace DorbeVan
             try
             {
                 byte interfaceDeviceType = bytMsg[intIndex++];
-                int attenuation = (int)bytMsg[intIndex++];
+                int attenuation = bytMsg[intIndex++];
 
                 if (csThisConnection.frmDeviceStatus.frmRemoteCtl != null)
                 {
@@ -513,7 +513,7 @@ namespace DorbeVan
             try
             {
                 int intChannelNumber = bytMsg[intIndex++];
-                csThisConnection.csDeviceStatus.blnChannelMuted[intChannelNumber] = ((int)bytMsg[intIndex++] == 1 ? true : false);
+                csThisConnection.csDeviceStatus.blnChannelMuted[intChannelNumber] = (bytMsg[intIndex++] == 1 ? true : false);
 
                 csThisConnection.frmDeviceStatus.updateChannelMutes();
             }
@@ -544,9 +544,9 @@ namespace DorbeVan
                     // remaining bytes start at index 1, and each handler reads them from there.
                     // Any out-of-range read becomes an exception that is reported by the catch
                     // below.
-                    byte intResponse = bytRcvQueue[intIndex++];
+                    byte bytResponse = bytRcvQueue[intIndex++];
 
-                    switch (intResponse)
+                    switch (bytResponse)
                     {
                         case (byte)HOST_CMD_CODES.VALID_CMD_RESPONSE:
                             // This does nothing in this project.
