@@ -23,58 +23,58 @@ namespace DorbeVan
             try 
             {
                 LOAD_TEST_TYPE enuLoadTestType;
-                TIMESTAMP sTT;
+                TIMESTAMP stReferenceTime;
                 // The type byte is cast straight to LOAD_TEST_TYPE with no range check, so an
                 // unknown value just fails the comparison below.
                 enuLoadTestType = (LOAD_TEST_TYPE)(bytMsgData[intStartingIndex++]);
                 // Timestamp bytes arrive in the order second, minute, hour, day, month, year. The
                 // year is an offset from 2000, so a byte of 25 shows as 2025.
-                sTT.intSecond = bytMsgData[intStartingIndex++];
-                sTT.intMinute = bytMsgData[intStartingIndex++];
-                sTT.intHour = bytMsgData[intStartingIndex++];
-                sTT.intDay = bytMsgData[intStartingIndex++];
-                sTT.intMonth = bytMsgData[intStartingIndex++];
-                sTT.intYear = bytMsgData[intStartingIndex++];
+                stReferenceTime.intSecond = bytMsgData[intStartingIndex++];
+                stReferenceTime.intMinute = bytMsgData[intStartingIndex++];
+                stReferenceTime.intHour = bytMsgData[intStartingIndex++];
+                stReferenceTime.intDay = bytMsgData[intStartingIndex++];
+                stReferenceTime.intMonth = bytMsgData[intStartingIndex++];
+                stReferenceTime.intYear = bytMsgData[intStartingIndex++];
                 // Shown as MM/DD/YYYY hh:mm:ss. For example month 3, day 7, year 25, 9:05:00 shows
                 // as 03/07/2025 09:05:00.
-                displayStringReferenceValuesTimestamp.Value.AsString = String.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", sTT.intMonth, sTT.intDay, sTT.intYear + 2000, sTT.intHour, sTT.intMinute, sTT.intSecond);
-                for (int i = 0; i < 8; i++)
+                displayStringReferenceValuesTimestamp.Value.AsString = String.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", stReferenceTime.intMonth, stReferenceTime.intDay, stReferenceTime.intYear + 2000, stReferenceTime.intHour, stReferenceTime.intMinute, stReferenceTime.intSecond);
+                for (int i = 0; i < clsDeviceInfo.MAX_AMPS * 2; i++)
                 {
-                    Int16 sTestValue;
+                    Int16 sBaselineValue;
                     Int16 sReferenceValue;
                     Int16 sCurrentValue;
                     // BitConverter reads in the host's byte order, which is little-endian on
                     // Windows PCs, so each Int16 is low byte first.
-                    sTestValue = BitConverter.ToInt16(bytMsgData, intStartingIndex);
+                    sBaselineValue = BitConverter.ToInt16(bytMsgData, intStartingIndex);
                     intStartingIndex += 2;
                     sReferenceValue = BitConverter.ToInt16(bytMsgData, intStartingIndex);
                     intStartingIndex += 2;
                     sCurrentValue = BitConverter.ToInt16(bytMsgData, intStartingIndex);
                     intStartingIndex += 2;
-                    // Column 4 holds the test value, column 2 the reference and column 3 the
+                    // Column 4 holds the baseline value, column 2 the reference and column 3 the
                     // current value. Column 1 is used only for the difference below.
-                    fpSpreadLoadTestResults.ActiveSheet.Cells[i, 4].Value = (Int16)sTestValue;
-                    fpSpreadLoadTestResults.ActiveSheet.Cells[i, 2].Value = (Int16)sReferenceValue;
-                    fpSpreadLoadTestResults.ActiveSheet.Cells[i, 3].Value = (Int16)sCurrentValue;
+                    fpSpreadLoadTestResults.ActiveSheet.Cells[i, (int)LOAD_TEST_COLUMNS.BASELINE_VALUE_COL].Value = sBaselineValue;
+                    fpSpreadLoadTestResults.ActiveSheet.Cells[i, (int)LOAD_TEST_COLUMNS.REFERENCE_VALUE_COL].Value = sReferenceValue;
+                    fpSpreadLoadTestResults.ActiveSheet.Cells[i, (int)LOAD_TEST_COLUMNS.LOAD_TEST_VALUE_COL].Value = sCurrentValue;
                     // The difference column is refreshed only for TAKE_LOAD_TEST_VALUES. For any
                     // other type, column 1 keeps whatever value and colour it had before.
                     if (LOAD_TEST_TYPE.TAKE_LOAD_TEST_VALUES == enuLoadTestType)
                     {
                         // Current minus reference, so a drop gives a negative number. For example
                         // reference 100 and current 85 give -15.
-                        Double lfDifference = sCurrentValue - sReferenceValue;
-                        fpSpreadLoadTestResults.ActiveSheet.Cells[i, 1].Value = (Double)lfDifference;
+                        Double dblDifference = sCurrentValue - sReferenceValue;
+                        fpSpreadLoadTestResults.ActiveSheet.Cells[i, (int)LOAD_TEST_COLUMNS.CHANGE_COL].Value = dblDifference;
                         // The threshold is compared against the absolute value, so a change in
                         // either direction is highlighted. With threshold 15, both -15 and +15
                         // turn yellow, and 14 does not.
-                        if (Math.Abs(lfDifference) >= editDoubleLoadTestChangeNotificationThreshold.Value.AsDouble)
+                        if (Math.Abs(dblDifference) >= editDoubleLoadTestChangeNotificationThreshold.Value.AsDouble)
                         {
-                            fpSpreadLoadTestResults.ActiveSheet.Cells[i, 1].BackColor = Color.Yellow;
+                            fpSpreadLoadTestResults.ActiveSheet.Cells[i, (int)LOAD_TEST_COLUMNS.CHANGE_COL].BackColor = Color.Yellow;
                         }
                         else
                         {
                             // Clears a highlight left over from an earlier result for this row.
-                            fpSpreadLoadTestResults.ActiveSheet.Cells[i, 1].ResetBackColor();
+                            fpSpreadLoadTestResults.ActiveSheet.Cells[i, (int)LOAD_TEST_COLUMNS.CHANGE_COL].ResetBackColor();
                         }
                     }
                     
@@ -102,16 +102,16 @@ namespace DorbeVan
                 // handlers from treating a value read from the device as an edit to send back.
                 blnIgnoreChanges = true;
                 // Like BitConverter.ToInt16, this reads the float in host byte order.
-                editDoubleLoadTestChangeNotificationThreshold.Value.AsDouble = (double)(BitConverter.ToSingle(bytMsgData, intStartingIndex));
+                editDoubleLoadTestChangeNotificationThreshold.Value.AsDouble = BitConverter.ToSingle(bytMsgData, intStartingIndex);
                 intStartingIndex += 4;
-                TIMESTAMP sTT;
-                sTT.intSecond = bytMsgData[intStartingIndex++];
-                sTT.intMinute = bytMsgData[intStartingIndex++];
-                sTT.intHour = bytMsgData[intStartingIndex++];
-                sTT.intDay = bytMsgData[intStartingIndex++];
-                sTT.intMonth = bytMsgData[intStartingIndex++];
-                sTT.intYear = bytMsgData[intStartingIndex++];
-                displayStringReferenceValuesTimestamp.Value.AsString = String.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", sTT.intMonth, sTT.intDay, sTT.intYear + 2000, sTT.intHour, sTT.intMinute, sTT.intSecond);
+                TIMESTAMP stReferenceTime;
+                stReferenceTime.intSecond = bytMsgData[intStartingIndex++];
+                stReferenceTime.intMinute = bytMsgData[intStartingIndex++];
+                stReferenceTime.intHour = bytMsgData[intStartingIndex++];
+                stReferenceTime.intDay = bytMsgData[intStartingIndex++];
+                stReferenceTime.intMonth = bytMsgData[intStartingIndex++];
+                stReferenceTime.intYear = bytMsgData[intStartingIndex++];
+                displayStringReferenceValuesTimestamp.Value.AsString = String.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", stReferenceTime.intMonth, stReferenceTime.intDay, stReferenceTime.intYear + 2000, stReferenceTime.intHour, stReferenceTime.intMinute, stReferenceTime.intSecond);
                 blnIgnoreChanges = false;
             }
             catch (Exception ex)
@@ -128,13 +128,13 @@ namespace DorbeVan
             }
             try
             {
-                Int32 intCommandedDHCP;
+                Int32 intCommandedStaticIP;
 
-                intCommandedDHCP = 1;
+                intCommandedStaticIP = 1;
 
                 // Only a value of exactly 1 selects the static-IP button. Every other byte value
                 // selects DHCP.
-                if (bytValues[intStartingIndex++] == intCommandedDHCP)
+                if (bytValues[intStartingIndex++] == intCommandedStaticIP)
                 {
                     rbStaticIP.Checked = true;
                 }
@@ -145,12 +145,12 @@ namespace DorbeVan
 
                 // The whole 16 bytes are decoded, so any unused bytes after the address stay in
                 // the string.
-                strStaticIPAddr = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, 16);
-                intStartingIndex += 16;
-                strStaticIPSubnetMask = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, 16);
-                intStartingIndex += 16;
-                strStaticIPGatewayAddr = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, 16);
-                intStartingIndex += 16;
+                strStaticIPAddr = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, clsDeviceInfo.MAX_IP_ADDR);
+                intStartingIndex += clsDeviceInfo.MAX_IP_ADDR;
+                strStaticIPSubnetMask = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, clsDeviceInfo.MAX_IP_ADDR);
+                intStartingIndex += clsDeviceInfo.MAX_IP_ADDR;
+                strStaticIPGatewayAddr = System.Text.Encoding.UTF8.GetString(bytValues, intStartingIndex, clsDeviceInfo.MAX_IP_ADDR);
+                intStartingIndex += clsDeviceInfo.MAX_IP_ADDR;
                 updateStaticIPInfo();
             }
             catch (Exception ex)
@@ -171,14 +171,14 @@ namespace DorbeVan
             }
             try
             {
-                TIMESTAMP sTT;
-                sTT.intSecond = bytClockData[intStartingIndex++];
-                sTT.intMinute = bytClockData[intStartingIndex++];
-                sTT.intHour = bytClockData[intStartingIndex++];
-                sTT.intDay = bytClockData[intStartingIndex++];
-                sTT.intMonth = bytClockData[intStartingIndex++];
-                sTT.intYear = bytClockData[intStartingIndex++];
-                displayStringRTC.Value.AsString = String.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", sTT.intMonth, sTT.intDay, sTT.intYear + 2000, sTT.intHour, sTT.intMinute, sTT.intSecond);
+                TIMESTAMP stClockTime;
+                stClockTime.intSecond = bytClockData[intStartingIndex++];
+                stClockTime.intMinute = bytClockData[intStartingIndex++];
+                stClockTime.intHour = bytClockData[intStartingIndex++];
+                stClockTime.intDay = bytClockData[intStartingIndex++];
+                stClockTime.intMonth = bytClockData[intStartingIndex++];
+                stClockTime.intYear = bytClockData[intStartingIndex++];
+                displayStringRTC.Value.AsString = String.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", stClockTime.intMonth, stClockTime.intDay, stClockTime.intYear + 2000, stClockTime.intHour, stClockTime.intMinute, stClockTime.intSecond);
             }
             catch (Exception ex)
             {
@@ -453,7 +453,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[0] = (float)(float)numericUpDownAttnMaster.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[0] = (float)numericUpDownAttnMaster.Value;
                 startTrimChangeTimer(0);
             }
         }
@@ -462,7 +462,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[1] = (float)(float)numericUpDownAttnCh1.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[1] = (float)numericUpDownAttnCh1.Value;
                 startTrimChangeTimer(1);
             }
         }
@@ -471,7 +471,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[2] = (float)(float)numericUpDownAttnCh2.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[2] = (float)numericUpDownAttnCh2.Value;
                 startTrimChangeTimer(2);
             }
         }
@@ -480,7 +480,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[3] = (float)(float)numericUpDownAttnCh3.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[3] = (float)numericUpDownAttnCh3.Value;
                 startTrimChangeTimer(3);
             }
         }
@@ -489,7 +489,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[4] = (float)(float)numericUpDownAttnCh4.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[4] = (float)numericUpDownAttnCh4.Value;
                 startTrimChangeTimer(4);
             }
         }
@@ -498,7 +498,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[5] = (float)(float)numericUpDownAttnCh5.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[5] = (float)numericUpDownAttnCh5.Value;
                 startTrimChangeTimer(5);
             }
         }
@@ -507,7 +507,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[6] = (float)(float)numericUpDownAttnCh6.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[6] = (float)numericUpDownAttnCh6.Value;
                 startTrimChangeTimer(6);
             }
         }
@@ -516,7 +516,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[7] = (float)(float)numericUpDownAttnCh7.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[7] = (float)numericUpDownAttnCh7.Value;
                 startTrimChangeTimer(7);
             }
         }
@@ -525,7 +525,7 @@ namespace DorbeVan
         {
             if (!blnIgnoreChanges)
             {
-                csThisConnection.csDeviceStatus.sngLocalChannelTrim[8] = (float)(float)numericUpDownAttnCh8.Value;
+                csThisConnection.csDeviceStatus.sngLocalChannelTrim[8] = (float)numericUpDownAttnCh8.Value;
                 startTrimChangeTimer(8);
             }
         }

@@ -23,20 +23,20 @@ namespace DorbeVan
             if ( (Convert.ToSingle(this.cbLZCh1PwrAllocation.Items[this.cbLZCh1PwrAllocation.SelectedIndex]) +
                   Convert.ToSingle(this.cbLZCh2PwrAllocation.Items[this.cbLZCh2PwrAllocation.SelectedIndex]) +
                   Convert.ToSingle(this.cbLZCh3PwrAllocation.Items[this.cbLZCh3PwrAllocation.SelectedIndex]) +
-                  Convert.ToSingle(this.cbLZCh4PwrAllocation.Items[this.cbLZCh4PwrAllocation.SelectedIndex])) > 200)
+                  Convert.ToSingle(this.cbLZCh4PwrAllocation.Items[this.cbLZCh4PwrAllocation.SelectedIndex])) > clsDeviceInfo.MAX_POWER_ALLOCATION)
             {
                 // The limit is inclusive. For example, 50 + 50 + 60 + 40 = 200 is accepted, but 60
                 // + 60 + 50 + 40 = 210 is rejected and nothing is sent.
-                displayMessageBox(string.Format("The maximum power for channels 1 through 4 cannot exceed {0} watts", 200),
+                displayMessageBox(string.Format("The maximum power for channels 1 through 4 cannot exceed {0} watts", clsDeviceInfo.MAX_POWER_ALLOCATION),
                        "Power Allocation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else if ( (Convert.ToSingle(this.cbLZCh5PwrAllocation.Items[this.cbLZCh5PwrAllocation.SelectedIndex]) +
                        Convert.ToSingle(this.cbLZCh6PwrAllocation.Items[this.cbLZCh6PwrAllocation.SelectedIndex]) +
                        Convert.ToSingle(this.cbLZCh7PwrAllocation.Items[this.cbLZCh7PwrAllocation.SelectedIndex]) +
-                       Convert.ToSingle(this.cbLZCh8PwrAllocation.Items[this.cbLZCh8PwrAllocation.SelectedIndex])) > 200)
+                       Convert.ToSingle(this.cbLZCh8PwrAllocation.Items[this.cbLZCh8PwrAllocation.SelectedIndex])) > clsDeviceInfo.MAX_POWER_ALLOCATION)
             {
                 // Channels 5 to 8 have their own 200 W budget, separate from channels 1 to 4.
-                displayMessageBox(string.Format("The maximum power for channels 5 through 8 cannot exceed {0} watts", 200),
+                displayMessageBox(string.Format("The maximum power for channels 5 through 8 cannot exceed {0} watts", clsDeviceInfo.MAX_POWER_ALLOCATION),
                        "Power Allocation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
@@ -65,7 +65,7 @@ namespace DorbeVan
 
             // Red means the group is over budget and Save will refuse it. A total of exactly 200
             // stays black.
-            this.displayDoubleGroup1Total.BackColor = (dblTotalWatts > 200) ? Color.Red : Color.Black;
+            this.displayDoubleGroup1Total.BackColor = (dblTotalWatts > clsDeviceInfo.MAX_POWER_ALLOCATION) ? Color.Red : Color.Black;
             this.displayDoubleGroup1Total.Value.AsDouble = dblTotalWatts;
         }
 
@@ -84,7 +84,7 @@ namespace DorbeVan
             dblTotalWatts += Convert.ToSingle(this.cbLZCh7PwrAllocation.Items[this.cbLZCh7PwrAllocation.SelectedIndex]);
             dblTotalWatts += Convert.ToSingle(this.cbLZCh8PwrAllocation.Items[this.cbLZCh8PwrAllocation.SelectedIndex]);
 
-            this.displayDoubleGroup2Total.BackColor = (dblTotalWatts > 200) ? Color.Red : Color.Black;
+            this.displayDoubleGroup2Total.BackColor = (dblTotalWatts > clsDeviceInfo.MAX_POWER_ALLOCATION) ? Color.Red : Color.Black;
             this.displayDoubleGroup2Total.Value.AsDouble = dblTotalWatts;
         }
 
@@ -184,7 +184,7 @@ namespace DorbeVan
             dblTotalWatts += Convert.ToSingle(this.cbMXZCh7PwrAllocation.Items[this.cbMXZCh7PwrAllocation.SelectedIndex]);
             dblTotalWatts += Convert.ToSingle(this.cbMXZCh8PwrAllocation.Items[this.cbMXZCh8PwrAllocation.SelectedIndex]);
 
-            this.displayDoubleMXZPowerTotal.BackColor = (dblTotalWatts > 200) ? Color.Red : Color.Black;
+            this.displayDoubleMXZPowerTotal.BackColor = (dblTotalWatts > clsDeviceInfo.MAX_POWER_ALLOCATION) ? Color.Red : Color.Black;
             this.displayDoubleMXZPowerTotal.Value.AsDouble = dblTotalWatts;
         }
 
@@ -219,9 +219,9 @@ namespace DorbeVan
             // Both MXZ boxes need a selection, because an index of -1 throws. For example, 100 +
             // 100 = 200 passes, but 120 + 100 = 220 is refused.
             if ( (Convert.ToSingle(this.cbMXZCh7PwrAllocation.Items[this.cbMXZCh7PwrAllocation.SelectedIndex]) +
-                  Convert.ToSingle(this.cbMXZCh8PwrAllocation.Items[this.cbMXZCh8PwrAllocation.SelectedIndex])  ) > 200)
+                  Convert.ToSingle(this.cbMXZCh8PwrAllocation.Items[this.cbMXZCh8PwrAllocation.SelectedIndex])  ) > clsDeviceInfo.MAX_POWER_ALLOCATION)
             {
-                displayMessageBox(string.Format("The maximum power for channels 7 and 8 cannot exceed {0} watts", 200),
+                displayMessageBox(string.Format("The maximum power for channels 7 and 8 cannot exceed {0} watts", clsDeviceInfo.MAX_POWER_ALLOCATION),
                        "Power Allocation Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             else
@@ -267,20 +267,20 @@ namespace DorbeVan
         //   processDebugData
         //
         //   
-        public bool processDebugData(byte[] bytDebugdata, int intStartingIndex, int intDataLength)
+        public bool processDebugData(byte[] bytDebugData, int intStartingIndex, int intDataLength)
         {
             FileStream csDebugFile = null;
-            StreamWriter sw = null;
+            StreamWriter csDebugWriter = null;
             bool blnRetVal = false;
             // The file name is built from the local date and time. Colons are replaced because
             // Windows file names cannot contain them. Short time has only minute resolution, and
             // FileMode.Create overwrites an existing file. So a second dump in the same minute
             // replaces the first.
             string strDebugFileName = "C:\\SytatoAudio\\MC850\\DebugFiles\\";
-            string strDateTime = DateTime.Now.ToLongDateString().Replace(',', ' ');
-            string strTime = DateTime.Now.ToShortTimeString().Replace(':', '_'); ;
+            string strDate = DateTime.Now.ToLongDateString().Replace(',', ' ');
+            string strTime = DateTime.Now.ToShortTimeString().Replace(':', '_');
 
-            strDebugFileName += (strDateTime + " " + strTime + ".txt");
+            strDebugFileName += (strDate + " " + strTime + ".txt");
             //-------------------------
             //-- open the debug file --
             try
@@ -288,17 +288,17 @@ namespace DorbeVan
                 // The folder is not created here. A missing folder raises an exception, which the
                 // catch below reports, and false is returned.
                 csDebugFile = new FileStream(strDebugFileName, FileMode.Create);
-                sw = new StreamWriter(csDebugFile);
-                sw.WriteLine("Byte\tHex\tDec\tASCII");
+                csDebugWriter = new StreamWriter(csDebugFile);
+                csDebugWriter.WriteLine("Byte\tHex\tDec\tASCII");
                 // This writes intDataLength bytes starting at intStartingIndex. The range must lie
-                // inside bytDebugdata, or the index exception lands in the catch after a partial
+                // inside bytDebugData, or the index exception lands in the catch after a partial
                 // file has been written. Rows are numbered from 1. For example, byte 0x41 as the
                 // first byte gives "1  0x41   65  A".
                 for (int i = 0; i < intDataLength; i++)
                 {
-                    sw.WriteLine(string.Format("{0}\t0x{1:X02}\t{2,3}\t{3}", (i + 1), bytDebugdata[intStartingIndex + i], bytDebugdata[intStartingIndex + i], (char)bytDebugdata[intStartingIndex + i]));
+                    csDebugWriter.WriteLine(string.Format("{0}\t0x{1:X02}\t{2,3}\t{3}", (i + 1), bytDebugData[intStartingIndex + i], bytDebugData[intStartingIndex + i], (char)bytDebugData[intStartingIndex + i]));
                 }
-                sw.Flush();
+                csDebugWriter.Flush();
                 // The result is true only after every row is written and flushed.
                 blnRetVal = true;
                 displayMessageBox(string.Format("Debug data stored in: {0}", strDebugFileName), "Store Debug Data", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -311,7 +311,7 @@ namespace DorbeVan
             {
                 // The writer is closed before its stream, so any buffered text is flushed first.
                 // Closing the stream again afterwards has no further effect.
-                if (sw != null) sw.Close();
+                if (csDebugWriter != null) csDebugWriter.Close();
                 if (csDebugFile != null) csDebugFile.Close();
             }
 
@@ -466,14 +466,14 @@ namespace DorbeVan
                             // The temperature is a 4-byte float at data bytes 2 to 5, read in host
                             // byte order, so the record needs at least 6 data bytes. "F1" gives
                             // one decimal place; for example, 72.46 shows as "72.5".
-                            Single temp = BitConverter.ToSingle(csEventRecord.bytEventData, 2);
-                            strDescription += temp.ToString("F1"); break;
+                            Single sngTemperature = BitConverter.ToSingle(csEventRecord.bytEventData, 2);
+                            strDescription += sngTemperature.ToString("F1"); break;
                         case (byte)EVENT_TYPES.SYSTEM_OVERTEMP_SHUTDOWN: 
                             strDescription = (0 == csEventRecord.bytEventData[0]) ? "Amp overtemp " : "MCU overtemp ";
                             strDescription += "shutdown ";
                             strDescription += (0 == csEventRecord.bytEventData[1]) ? "cleared: " : "occurred: ";
-                            temp = BitConverter.ToSingle(csEventRecord.bytEventData, 2);
-                            strDescription += temp.ToString("F1"); break;
+                            sngTemperature = BitConverter.ToSingle(csEventRecord.bytEventData, 2);
+                            strDescription += sngTemperature.ToString("F1"); break;
                         default: strDescription = "Unknown event type"; break;
                     }
                 }
@@ -503,23 +503,23 @@ namespace DorbeVan
                 }
                 else
                 {
-                    int x = 0;
+                    int intColumn = 0;
                     // The new row is appended after the last existing row, so records show in the
                     // order they arrive. The columns are time, event type and description.
-                    int y = this.fpSpreadEventLog.ActiveSheet.RowCount;
+                    int intRow = this.fpSpreadEventLog.ActiveSheet.RowCount;
 
-                    this.fpSpreadEventLog.ActiveSheet.AddRows(y, 1);
+                    this.fpSpreadEventLog.ActiveSheet.AddRows(intRow, 1);
                     // The device year counts from 2000, so 2000 is added before display.
-                    this.fpSpreadEventLog.ActiveSheet.Cells[y, x++].Value = string.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", csEventRecord.stEventTime.intMonth,
+                    this.fpSpreadEventLog.ActiveSheet.Cells[intRow, intColumn++].Value = string.Format("{0:D2}/{1:D2}/{2:D4} {3:D2}:{4:D2}:{5:D2}", csEventRecord.stEventTime.intMonth,
                         csEventRecord.stEventTime.intDay, csEventRecord.stEventTime.intYear + 2000, csEventRecord.stEventTime.intHour, csEventRecord.stEventTime.intMinute,
                         csEventRecord.stEventTime.intSecond);  // time
                     // Enum.ToString shows an undefined type byte as its number rather than a name.
                     // Underscores become spaces for readability.
-                    this.fpSpreadEventLog.ActiveSheet.Cells[y, x++].Value = ((EVENT_TYPES)csEventRecord.bytEventType).ToString().Replace('_', ' '); // event type
+                    this.fpSpreadEventLog.ActiveSheet.Cells[intRow, intColumn++].Value = ((EVENT_TYPES)csEventRecord.bytEventType).ToString().Replace('_', ' '); // event type
                     // The type column is refitted after every row, so it always fits the longest
                     // type name so far.
-                    this.fpSpreadEventLog.ActiveSheet.Columns[x - 1].Width = this.fpSpreadEventLog.ActiveSheet.Columns[x-1].GetPreferredWidth();
-                    this.fpSpreadEventLog.ActiveSheet.Cells[y, x++].Value = getEventDescription(csEventRecord);   // event description
+                    this.fpSpreadEventLog.ActiveSheet.Columns[intColumn - 1].Width = this.fpSpreadEventLog.ActiveSheet.Columns[intColumn-1].GetPreferredWidth();
+                    this.fpSpreadEventLog.ActiveSheet.Cells[intRow, intColumn++].Value = getEventDescription(csEventRecord);   // event description
 
                     // This keeps the newest row in view. For example, with 30 rows and 20 visible,
                     // the top row becomes 10.
@@ -690,9 +690,9 @@ namespace DorbeVan
                 // stays in its folder. The folder must already exist.
                 string strPath = "C:\\SytatoAudio\\MC850\\EventLogFiles\\Device ";
                 strPath += string.Join("_", this.displayStringDeviceName.Value.AsString.Split(Path.GetInvalidFileNameChars()));
-                string strDateTime = DateTime.Now.ToLongDateString().Replace(',', ' ');
-                string strTime = DateTime.Now.ToShortTimeString().Replace(':', '_'); ;
-                strPath += (" Event Log " + strDateTime + " " + strTime + ".xls");
+                string strDate = DateTime.Now.ToLongDateString().Replace(',', ' ');
+                string strTime = DateTime.Now.ToShortTimeString().Replace(':', '_');
+                strPath += (" Event Log " + strDate + " " + strTime + ".xls");
 
                 // Protection is lifted only for the Excel export, then switched back on so the
                 // user cannot edit cells.

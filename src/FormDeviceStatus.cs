@@ -7,8 +7,7 @@ namespace DorbeVan{
     public partial class FormDeviceStatus : Form
     {
         /// <summary>
-        /// This is a public constant for the maximum number of event data entries. It is not used
-        /// within this class.
+        /// This is a public constant for the number of data bytes in an event record.
         /// </summary>
         public const int MAX_EVENT_DATA = 24;
 
@@ -19,7 +18,8 @@ namespace DorbeVan{
         public const float ATTENUATION_SLIDER_MIN = -80.0f;
 
         /// <summary>
-        /// This is true only while the constructor sets control values itself.
+        /// This is true while the form sets control values itself, in the constructor or from a
+        /// device reply, so that the change handlers do not send them back.
         /// </summary>
         private bool blnIgnoreChanges = false;
         /// <summary>
@@ -32,7 +32,7 @@ namespace DorbeVan{
         private string strStaticIPGatewayAddr = string.Empty;     // Temporarily store static IP gateway address until we build the gateway IP string for "Save"
 
         /// <summary>
-        /// This starts at 0 and is not changed within this class.
+        /// This is the channel whose trim the trim change timer sends when it fires.
         /// </summary>
         private int intLocalTrimChannelBeingChanged = 0;
 
@@ -40,9 +40,9 @@ namespace DorbeVan{
         /// These arrays have fixed length 8, one entry per channel, and are filled only by the
         /// connection constructor.
         /// </summary>
-        private GaugeLinear[] signalLevelMeters = new GaugeLinear[8];
-        private DisplayDouble[] signalLevelReadouts = new DisplayDouble[8];
-        private Led[] signalLevelLeds = new Led[8];
+        private GaugeLinear[] signalLevelMeters = new GaugeLinear[clsDeviceInfo.MAX_AMPS * 2];
+        private DisplayDouble[] signalLevelReadouts = new DisplayDouble[clsDeviceInfo.MAX_AMPS * 2];
+        private Led[] signalLevelLeds = new Led[clsDeviceInfo.MAX_AMPS * 2];
 
         /// <summary>
         /// This is public so that other forms can reach the connection this status window belongs
@@ -444,7 +444,7 @@ namespace DorbeVan{
             this.fpSpreadLoadTestResults.Width = (Program.frmSystemStatus.blnAdminMode ? 417 : 347);
             // Column index 4 is the fifth column of the active load-test sheet. It is shown only
             // in admin mode, together with the wider grid above.
-            this.fpSpreadLoadTestResults.ActiveSheet.SetColumnVisible(4,Program.frmSystemStatus.blnAdminMode);
+            this.fpSpreadLoadTestResults.ActiveSheet.SetColumnVisible((int)LOAD_TEST_COLUMNS.BASELINE_VALUE_COL,Program.frmSystemStatus.blnAdminMode);
 
             // Update IP settings
             this.ipAddressControlIPAddress.Text = strStaticIPAddr;
