@@ -4,8 +4,13 @@ namespace DorbeVan
     {
         #region Windows Form Designer generated code
 
-        private void InitializeComponentPart2()
+        private void InitializeStatusTab()
         {
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label13.Location = new System.Drawing.Point(918, 290);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(110, 13);
@@ -960,19 +965,6 @@ namespace DorbeVan
             this.ledDeviceConnected.Name = "ledDeviceConnected";
             this.ledDeviceConnected.Size = new System.Drawing.Size(100, 60);
             this.ledDeviceConnected.LoadingEnd();
-            // 
-            // tabPage2
-            // 
-            this.tabPage2.Controls.Add(this.btnUpdateFirmware);
-            this.tabPage2.Controls.Add(this.btnGetDebugData);
-            this.tabPage2.Controls.Add(this.gbDebugData);
-            this.tabPage2.Controls.Add(this.lblOvertempShutdownThreshold);
-            this.tabPage2.Controls.Add(this.editDoubleOvertempShutdownThreshold);
-            this.tabPage2.Controls.Add(this.lblOvertempWarningThreshold);
-            this.tabPage2.Controls.Add(this.editDoubleOvertempWarningThreshold);
-            this.tabPage2.Controls.Add(this.gbMXZPowerAllocation);
-            this.tabPage2.Controls.Add(this.pictureBox2);
-            this.tabPage2.Controls.Add(this.lblVoltageSelectSw);
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace DorbeVan
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-		private void InitializeComponentPart4()
+		private void InitializeEventLogAndLoadTestTabsAndForm()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDeviceStatus));
 			System.Globalization.CultureInfo cultureInfo = new System.Globalization.CultureInfo("en-US", false);
@@ -16,97 +16,6 @@ namespace DorbeVan
 			FarPoint.Win.Spread.CellType.NumberCellType numberCellType29 = new FarPoint.Win.Spread.CellType.NumberCellType();
 			FarPoint.Win.Spread.CellType.NumberCellType numberCellType30 = new FarPoint.Win.Spread.CellType.NumberCellType();
 			FarPoint.Win.Spread.CellType.NumberCellType numberCellType31 = new FarPoint.Win.Spread.CellType.NumberCellType();
-			this.editStringChannel3Name.Location = new System.Drawing.Point(73, 97);
-			this.editStringChannel3Name.MaxLength = 9;
-			this.editStringChannel3Name.Name = "editStringChannel3Name";
-			this.editStringChannel3Name.Size = new System.Drawing.Size(194, 20);
-			this.editStringChannel3Name.TabIndex = 14;
-			this.editStringChannel3Name.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-			this.editStringChannel3Name.Value.AsString = "";
-			this.editStringChannel3Name.LoadingEnd();
-			// 
-			// label30
-			// 
-			this.label30.AutoSize = true;
-			this.label30.Location = new System.Drawing.Point(11, 101);
-			this.label30.Name = "label30";
-			this.label30.Size = new System.Drawing.Size(58, 13);
-			this.label30.TabIndex = 13;
-			this.label30.Text = "Channel 3:";
-			// 
-			// editStringChannel2Name
-			// 
-			this.editStringChannel2Name.LoadingBegin();
-			this.editStringChannel2Name.Location = new System.Drawing.Point(73, 71);
-			this.editStringChannel2Name.MaxLength = 9;
-			this.editStringChannel2Name.Name = "editStringChannel2Name";
-			this.editStringChannel2Name.Size = new System.Drawing.Size(194, 20);
-			this.editStringChannel2Name.TabIndex = 12;
-			this.editStringChannel2Name.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-			this.editStringChannel2Name.Value.AsString = "";
-			this.editStringChannel2Name.LoadingEnd();
-			// 
-			// label29
-			// 
-			this.label29.AutoSize = true;
-			this.label29.Location = new System.Drawing.Point(11, 75);
-			this.label29.Name = "label29";
-			this.label29.Size = new System.Drawing.Size(58, 13);
-			this.label29.TabIndex = 11;
-			this.label29.Text = "Channel 2:";
-			// 
-			// editStringChannel1Name
-			// 
-			this.editStringChannel1Name.LoadingBegin();
-			this.editStringChannel1Name.Location = new System.Drawing.Point(73, 45);
-			this.editStringChannel1Name.MaxLength = 9;
-			this.editStringChannel1Name.Name = "editStringChannel1Name";
-			this.editStringChannel1Name.Size = new System.Drawing.Size(194, 20);
-			this.editStringChannel1Name.TabIndex = 10;
-			this.editStringChannel1Name.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-			this.editStringChannel1Name.Value.AsString = "";
-			this.editStringChannel1Name.LoadingEnd();
-			// 
-			// label28
-			// 
-			this.label28.AutoSize = true;
-			this.label28.Location = new System.Drawing.Point(11, 49);
-			this.label28.Name = "label28";
-			this.label28.Size = new System.Drawing.Size(58, 13);
-			this.label28.TabIndex = 9;
-			this.label28.Text = "Channel 1:";
-			// 
-			// editStringDeviceName
-			// 
-			this.editStringDeviceName.LoadingBegin();
-			this.editStringDeviceName.Location = new System.Drawing.Point(73, 19);
-			this.editStringDeviceName.MaxLength = 9;
-			this.editStringDeviceName.Name = "editStringDeviceName";
-			this.editStringDeviceName.Size = new System.Drawing.Size(194, 20);
-			this.editStringDeviceName.TabIndex = 8;
-			this.editStringDeviceName.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
-			this.editStringDeviceName.Value.AsString = "";
-			this.editStringDeviceName.LoadingEnd();
-			// 
-			// label9
-			// 
-			this.label9.AutoSize = true;
-			this.label9.Location = new System.Drawing.Point(25, 23);
-			this.label9.Name = "label9";
-			this.label9.Size = new System.Drawing.Size(44, 13);
-			this.label9.TabIndex = 7;
-			this.label9.Text = "Device:";
-			// 
-			// displayDoubleVoltageSelectSwitch
-			// 
-			this.displayDoubleVoltageSelectSwitch.LoadingBegin();
-			this.displayDoubleVoltageSelectSwitch.Location = new System.Drawing.Point(895, 114);
-			this.displayDoubleVoltageSelectSwitch.Name = "displayDoubleVoltageSelectSwitch";
-			this.displayDoubleVoltageSelectSwitch.Size = new System.Drawing.Size(89, 22);
-			this.displayDoubleVoltageSelectSwitch.TextFormatting.Precision = 0;
-			this.displayDoubleVoltageSelectSwitch.TextFormatting.PrecisionStyle = Iocomp.Types.PrecisionStyle.FixedDecimalPoints;
-			this.displayDoubleVoltageSelectSwitch.TextFormatting.UnitsText = " volts";
-			this.displayDoubleVoltageSelectSwitch.LoadingEnd();
 			// 
 			// tabPage3
 			// 

@@ -861,14 +861,9 @@ namespace DorbeVan {
             this.label14.Size = new System.Drawing.Size(55, 13);
             this.label14.TabIndex = 348;
             this.label14.Text = "Ch 1 && 2";
-            // 
-            // label13
-            // 
-            this.label13.AutoSize = true;
-            this.label13.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeStatusTab();
+            InitializeSetupTab();
+            InitializeEventLogAndLoadTestTabsAndForm();
         }
     }
 }
