@@ -44,7 +44,7 @@ namespace DeviceStandIn
         const int CHANNELS = 9;          // index 0 is the master, 1..8 the channels
         const int EVENT_DATA = 24;       // FormDeviceStatus.MAX_EVENT_DATA
         const int EVENT_LOG_CAPACITY = 200;
-        const int POWER_LIST_ITEMS = 12; // combo items in FormDeviceStatus.2.Designer.cs: 125,100,80,60,50,40,30,20,10,5,3,0 W
+        const int POWER_LIST_ITEMS = 12; // combo items in FormDeviceStatus.SetupTab.Designer.cs: 125,100,80,60,50,40,30,20,10,5,3,0 W
         const int MAX_PAYLOAD = 400;     // clsHostCommunications.MAX_RECEIVE_MSG_LENGTH
 
         public readonly byte[] Mac;
